@@ -16,8 +16,6 @@ namespace VeryLargeImageManager
 
     using System.Windows.Forms;
 
-    using VeryLargeImageManager.classes;
-    using VeryLargeImageManager.classes.data;
     using Facebook;
 
 

@@ -374,7 +374,7 @@ namespace VeryLargeImageManager
                         }
                         else
                         {
-                            this.SaveJpeg(Path.ChangeExtension(fName, ".bmp"), zoomBmp, reduction);
+                            SaveJpeg(Path.ChangeExtension(fName, ".bmp"), zoomBmp, reduction);
                         }
                         fStream[j] = new FileStream(Path.ChangeExtension(General.getRootPath() + "images\\" + Path.GetFileName(tifFileName), ".1." + j.ToString("00000") + "." + (i / height).ToString("00000") + ".tmp"), FileMode.Create);
                         // DoEvents keeps the form responsive during a long import, but it also
@@ -438,7 +438,7 @@ namespace VeryLargeImageManager
                 }
                 else
                 {
-                    this.SaveJpeg(Path.ChangeExtension(fName, ".bmp"), zoomBmp, reduction);
+                    SaveJpeg(Path.ChangeExtension(fName, ".bmp"), zoomBmp, reduction);
                 }
                 tif.Close();
                 Application.DoEvents();

@@ -824,6 +824,11 @@ namespace VeryLargeImageManager
             fSelectFile.show(this, null);
         }
 
+        private void importTiffToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            importTiff(0);
+        }
+
         private void tiffInfoToolStripMenuItem1_Click(object sender, EventArgs e)
         {
             if (tiffInfo == null || tiffInfo.IsDisposed)

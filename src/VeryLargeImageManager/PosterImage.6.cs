@@ -11,7 +11,6 @@ using System.Collections;
 using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Xml.Serialization;
-using TimeInformation;
 
 namespace VeryLargeImageManager
 {
