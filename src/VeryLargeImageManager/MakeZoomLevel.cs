@@ -117,8 +117,8 @@ namespace VeryLargeImageManager
                     // during generation.
                     poster.dicBmp.Clear();
                     gx.Dispose();
-                    btmp.Save(System.IO.Path.ChangeExtension(General.getRootPath() + "images\\" +
-                        System.IO.Path.GetFileNameWithoutExtension(filename), string.Format(".{0}.{1}.{2}.bmp", nextZ, gr.ToString("00000"), x2.ToString("00000"))));
+                    btmp.Save(System.IO.Path.GetFullPath(System.IO.Path.ChangeExtension(General.getRootPath() + "images\\" +
+                        System.IO.Path.GetFileNameWithoutExtension(filename), string.Format(".{0}.{1}.{2}.bmp", nextZ, gr.ToString("00000"), x2.ToString("00000")))));
                     // DoEvents keeps the form responsive and the status text updating, because
                     // this loop runs on the calling thread.
                     x2++; System.Windows.Forms.Application.DoEvents();

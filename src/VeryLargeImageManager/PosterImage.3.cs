@@ -419,7 +419,7 @@ namespace VeryLargeImageManager
 			
 				
 			
-			Thumb.Save(Path.ChangeExtension( General.getRootPath() + "images\\" + Path.GetFileName(toolStripTiffName.Text), ".thumb.bmp"));
+			Thumb.Save(Path.GetFullPath(Path.ChangeExtension( General.getRootPath() + "images\\" + Path.GetFileName(toolStripTiffName.Text), ".thumb.bmp")));
 			// The .elab file is line-based: width, height, bits per pixel, bytes per pixel, TIFF
 			// name, file size, eleven metadata strings, then the reduction or an empty line for 0.
 			// Readers depend on this order.
@@ -583,7 +583,7 @@ namespace VeryLargeImageManager
 				// Check in DIR
 				String fileX = Path.ChangeExtension(General.getRootPath() + "images\\" + Path.GetFileName(filename), (String.Format(".{0}.{1}.{2}.bmp", zoom, x.ToString("00000"), y.ToString("00000"))));
 				if(File.Exists(fileX)){
-					w = (Bitmap)System.Drawing.Image.FromFile(fileX);
+					w = (Bitmap)System.Drawing.Image.FromFile(Path.GetFullPath(fileX));
 					lock(dicBmp) {
 						if(!dicBmp.ContainsKey(p)) {
 							dicBmp.Add(p, w);

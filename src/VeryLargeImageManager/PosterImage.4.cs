@@ -707,7 +707,7 @@ namespace VeryLargeImageManager
             this.loadNote(filename);
 
             // This expects the import to have created <name>.thumb.bmp next to the .elab file.
-            preview = new Preview((Bitmap)Bitmap.FromFile(Path.ChangeExtension(filename, ".thumb.bmp")), widthTiff, heightTiff, this.objsToPaint);
+            preview = new Preview((Bitmap)Bitmap.FromFile(Path.GetFullPath(Path.ChangeExtension(filename, ".thumb.bmp"))), widthTiff, heightTiff, this.objsToPaint);
             preview.Text = "Minimap - Zoom 100%";
             try
             {
@@ -844,8 +844,8 @@ namespace VeryLargeImageManager
                                     }
                                     Icon small = Etier.IconHelper.IconReader.GetFileIcon(General.getRootPath() + "images\\" + att, Etier.IconHelper.IconReader.IconSize.Small, false);
                                     Icon large = Etier.IconHelper.IconReader.GetFileIcon(General.getRootPath() + "images\\" + att, Etier.IconHelper.IconReader.IconSize.Large, false);
-                                    obj.smallAttach.Images.Add(General.getRootPath() + "images\\" + att, small);
-                                    obj.largeAttach.Images.Add(General.getRootPath() + "images\\" + att, large);
+                                    obj.smallAttach.Images.Add(Path.GetFullPath(General.getRootPath() + "images\\" + att), small);
+                                    obj.largeAttach.Images.Add(Path.GetFullPath(General.getRootPath() + "images\\" + att), large);
                                 }
                             }
                             else if (desc.Equals(""))

@@ -842,7 +842,7 @@ namespace VeryLargeImageManager
         {
             if (preview == null || preview.IsDisposed)
             {
-                preview = new Preview((Bitmap)Bitmap.FromFile(Path.ChangeExtension(General.getRootPath() + "images\\" + Path.GetFileName(toolStripTiffName.Text), ".thumb.bmp")),
+                preview = new Preview((Bitmap)Bitmap.FromFile(Path.GetFullPath(Path.ChangeExtension(General.getRootPath() + "images\\" + Path.GetFileName(toolStripTiffName.Text), ".thumb.bmp"))),
                                         widthTiff,
                                         heightTiff,
                                         objsToPaint);

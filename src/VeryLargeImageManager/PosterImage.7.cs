@@ -342,7 +342,7 @@ namespace VeryLargeImageManager
                 {
                     Bitmap b = (Bitmap)Image.FromFile(fileInfo.FullName);
                     string savedName = General.getRootPath() + "temp\\" + Path.GetFileName(fileInfo.FullName);
-                    SaveJpeg(savedName, b, reduction);
+                    SaveJpeg(Path.GetFullPath(savedName), b, reduction);
                     // Image.FromFile keeps the file locked until the bitmap is disposed, so this
                     // must come before the delete below.
                     b.Dispose();

@@ -171,7 +171,7 @@ namespace VeryLargeImageManager{
             // The capture matches the primary screen's working area at the current zoom, starting
             // from curX/curY, so the centred wallpaper fills the desktop without scaling.
             Bitmap bmp2 = getPosInTiff(curX, curY, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Width, System.Windows.Forms.Screen.PrimaryScreen.WorkingArea.Height, this.zoomLevel, false);
-            bmp2.Save(saveFolder, System.Drawing.Imaging.ImageFormat.Jpeg);
+            bmp2.Save(Path.GetFullPath(saveFolder), System.Drawing.Imaging.ImageFormat.Jpeg);
             bmp2.Dispose();
             // Only the wallpaper call is inside the try. An exception from building or saving the
             // JPEG reaches the caller, and no message box is shown for it.
