@@ -321,7 +321,8 @@ namespace VeryLargeImageManager
                 }
 
                 //saving image to disk in splited parts
-                if (i != 0 && (i % height) == 0)
+                // After source row i the streams hold exactly the height rows that end at i.
+                if ((i + 1) % height == 0)
                 {
                     for (int j = 0; j < fStream.Length; j++)
                     {
@@ -376,7 +377,7 @@ namespace VeryLargeImageManager
                         {
                             SaveJpeg(Path.ChangeExtension(fName, ".bmp"), zoomBmp, reduction);
                         }
-                        fStream[j] = new FileStream(Path.ChangeExtension(General.getRootPath() + "images\\" + Path.GetFileName(tifFileName), ".1." + j.ToString("00000") + "." + (i / height).ToString("00000") + ".tmp"), FileMode.Create);
+                        fStream[j] = new FileStream(Path.ChangeExtension(General.getRootPath() + "images\\" + Path.GetFileName(tifFileName), ".1." + j.ToString("00000") + "." + ((i + 1) / height).ToString("00000") + ".tmp"), FileMode.Create);
                         // DoEvents keeps the form responsive during a long import, but it also
                         // lets other UI events run in the middle of the import.
                         Application.DoEvents();
