@@ -618,8 +618,7 @@ namespace VeryLargeImageManager
                 // Files from outside the images folder are first copied in with the image name as
                 // a prefix, which gives them unique names per image.
                 string attach = "";
-                if (o.newSmallAttach != null)
-                    if (o.newSmallAttach.Images.Count > 0)
+                if (o.newSmallAttach != null && o.newSmallAttach.Images.Count > 0)
                     {
                         attach += "••••Attach••••";
                         // aggiungo gli attach
