@@ -455,7 +455,7 @@ namespace VeryLargeImageManager
                         copyNoteInClipboardToolStripMenuItem.Enabled = false;
                     }
 
-                    contextMenuPic.Show(this, new Point(e.X, e.Y));
+                    contextMenuPic.Show(picImg, new Point(e.X, e.Y));
                 }
             }
         }
