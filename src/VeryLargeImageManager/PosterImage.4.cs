@@ -404,7 +404,9 @@ namespace VeryLargeImageManager
                 fStream[j].Close();
 
                 FileStream fStreamReaded = new FileStream(fName, FileMode.Open);
-                byte[] barrFile = new byte[fStreamReaded.Length];
+                // A whole tile of bytes: the rows the last file lacks stay zero, so they are black
+                // even where the Clear below does not reach the locked bits (Mono's libgdiplus).
+                byte[] barrFile = new byte[scanlineSize * height];
                 fStreamReaded.Read(barrFile, 0, Convert.ToInt32(fStreamReaded.Length)); //Read the contents of the file into the array.
                 fStreamReaded.Close();
                 if (File.Exists(fName))
