@@ -942,6 +942,7 @@ namespace VeryLargeImageManager
 
             toolStripStatus.Text = "";
             fSelectFile = new FrmSelectFile();
+            pointFileList = 0;
             makeMenu("");
 
             MessageBox.Show("Catalogue resetted!", General.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Information);
