@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using BitMiracle.LibTiff.Classic;
@@ -49,6 +51,48 @@ namespace VeryLargeImageManager.Tests
 
     public static class Ui
     {
+        private static readonly BlockingCollection<Action> work = new BlockingCollection<Action>();
+
+        /// <summary>
+        /// Runs every test on one STA thread, as the program runs on its one UI thread: Mono's
+        /// Windows Forms answers the clipboard and other X11 requests on the first thread that
+        /// used it.
+        /// </summary>
+        public static void Run(Action test)
+        {
+            Exception error = null;
+            using (ManualResetEventSlim done = new ManualResetEventSlim())
+            {
+                work.Add(() =>
+                {
+                    try
+                    {
+                        test();
+                    }
+                    catch (Exception e)
+                    {
+                        error = e;
+                    }
+                    done.Set();
+                });
+                done.Wait();
+            }
+            if (error != null)
+                ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        static Ui()
+        {
+            Thread thread = new Thread(() =>
+            {
+                foreach (Action test in work.GetConsumingEnumerable())
+                    test();
+            });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
         public static string Images
         {
             get { return General.getRootPath() + "images" + Path.DirectorySeparatorChar; }
@@ -94,6 +138,51 @@ namespace VeryLargeImageManager.Tests
         public static object Call(object owner, string method, params object[] args)
         {
             return owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(owner, args);
+        }
+
+        /// <summary>
+        /// Writes a small camera RAW file: a DNG holding a 16-bit RGGB colour filter array.
+        /// </summary>
+        public static string WriteDng(string name)
+        {
+            Tiff.TiffExtendProc parent = null;
+            // LibTiff.NET does not know the two CFA tags of TIFF/EP, which DNG uses.
+            parent = Tiff.SetTagExtender(tif =>
+            {
+                tif.MergeFieldInfo(new TiffFieldInfo[] {
+                    new TiffFieldInfo((TiffTag)33421, 2, 2, TiffType.SHORT, FieldBit.Custom, false, false, "CFARepeatPatternDim"),
+                    new TiffFieldInfo((TiffTag)33422, 4, 4, TiffType.BYTE, FieldBit.Custom, false, false, "CFAPattern") }, 2);
+                if (parent != null)
+                    parent(tif);
+            });
+            string path = Path.Combine(Path.GetTempPath(), name + ".dng");
+            using (Tiff tif = Tiff.Open(path, "w"))
+            {
+                tif.SetField(TiffTag.SUBFILETYPE, 0);
+                tif.SetField(TiffTag.IMAGEWIDTH, 64);
+                tif.SetField(TiffTag.IMAGELENGTH, 48);
+                tif.SetField(TiffTag.BITSPERSAMPLE, 16);
+                tif.SetField(TiffTag.SAMPLESPERPIXEL, 1);
+                tif.SetField(TiffTag.PHOTOMETRIC, 32803);
+                tif.SetField(TiffTag.PLANARCONFIG, PlanarConfig.CONTIG);
+                tif.SetField(TiffTag.ROWSPERSTRIP, 48);
+                tif.SetField(TiffTag.MAKE, "Test");
+                tif.SetField(TiffTag.MODEL, "Camera");
+                tif.SetField(TiffTag.UNIQUECAMERAMODEL, "Test Camera");
+                tif.SetField(TiffTag.DNGVERSION, new byte[] { 1, 4, 0, 0 });
+                tif.SetField((TiffTag)33421, new short[] { 2, 2 });
+                tif.SetField((TiffTag)33422, new byte[] { 0, 1, 1, 2 });
+                tif.SetField(TiffTag.COLORMATRIX1, 9, new float[] { 1, 0, 0, 0, 1, 0, 0, 0, 1 });
+                byte[] row = new byte[64 * 2];
+                for (int y = 0; y < 48; y++)
+                {
+                    for (int x = 0; x < 64; x++)
+                        row[x * 2 + 1] = (byte)(x * 4);
+                    tif.WriteScanline(row, y);
+                }
+            }
+            Tiff.SetTagExtender(parent);
+            return path;
         }
 
         /// <summary>

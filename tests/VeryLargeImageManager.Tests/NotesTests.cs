@@ -1,0 +1,152 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace VeryLargeImageManager.Tests
+{
+    [Collection("UI")]
+    public class NotesTests
+    {
+        /// <summary>Answers the note editor: types the text, drops or adds attachments, OK.</summary>
+        public static bool WriteNote(Form f, string text, string attach, bool dropAttachments = false)
+        {
+            if (!(f is FrmNote))
+                return false;
+            Ui.Get<RichTextBox>(f, "rtbNote").Text = text;
+            if (dropAttachments)
+            {
+                foreach (ListViewItem item in Ui.Get<ListView>(f, "lvAttach").Items)
+                    item.Selected = true;
+                Ui.Get<Button>(f, "btnRemoveAttach").PerformClick();
+            }
+            if (attach != null)
+                Ui.Call(f, "addAttach", attach);
+            Ui.Get<Button>(f, "btnOK").PerformClick();
+            return true;
+        }
+
+        public static string TempFile(string name)
+        {
+            string path = Path.Combine(Path.GetTempPath(), name);
+            File.WriteAllText(path, name);
+            return path;
+        }
+
+        /// <summary>A right click at (x, y) of the view, then a click on the context menu's item.</summary>
+        public static void RightClick(PosterImage poster, int x, int y, string item)
+        {
+            Ui.Raise(poster.picImg, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, x, y, 0));
+            Ui.Get<ToolStripMenuItem>(poster, item).PerformClick();
+        }
+
+        private static List<ObjToPaint> Notes(PosterImage poster)
+        {
+            return Ui.Get<List<ObjToPaint>>(poster, "objsToPaint");
+        }
+
+        private static PosterImage Reopen(PosterImage poster, string name)
+        {
+            poster.closeAll();
+            poster.loadFile(name);
+            return poster;
+        }
+
+        [Fact]
+        public void AddedNoteIsShownOnHoverAndKeptWithItsAttachment()
+        {
+            Ui.Run(() =>
+            {
+                string memo = TempFile("memo.txt");
+                using (Dialogs dialogs = new Dialogs(f => WriteNote(f, "first note", memo)))
+                {
+                    PosterImage poster = Ui.Start(dialogs);
+                    poster.importTiff(0, Ui.WriteTiff("notes", 600, 400));
+                    RightClick(poster, 100, 80, "addNewNoteToolStripMenuItem");
+
+                    ObjToPaint note = Assert.Single(Notes(poster));
+                    Assert.Equal(new[] { 100, 80 }, new[] { note.x, note.y });
+                    Assert.Equal("first note", General.RTF2STR(note.desc).Trim());
+                    Assert.Equal(Path.GetFullPath(Ui.Images + "notes.memo.txt"), note.smallAttach.Images.Keys[0]);
+                    Assert.Equal("memo.txt", File.ReadAllText(Ui.Images + "notes.memo.txt"));
+
+                    Ui.Raise(poster.picImg, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 102, 81, 0));
+                    Assert.True(poster.panToolTip.Visible);
+                    Assert.Equal("first note", poster.txtToolTipRich.Text.Trim());
+                    Assert.True(poster.picAttach.Visible);
+
+                    RightClick(poster, 100, 80, "copyNoteInClipboardToolStripMenuItem");
+                    Assert.Equal(poster.txtToolTipRich.Rtf, Clipboard.GetText());
+
+                    note = Assert.Single(Notes(Reopen(poster, "notes")));
+                    Assert.Equal("first note", General.RTF2STR(note.desc).Trim());
+                    Assert.Equal(1, note.smallAttach.Images.Count);
+                    poster.makeMenu("notes");
+                    Assert.True(poster.fileImportedData[0].hasNotes);
+                    poster.Dispose();
+                }
+            });
+        }
+
+        [Fact]
+        public void ModifiedNoteChangesTextAndAttachmentsAndLeavesTheOthers()
+        {
+            Ui.Run(() =>
+            {
+                string first = TempFile("first.txt"), second = TempFile("second.txt"), third = TempFile("third.txt");
+                Queue<Func<Form, bool>> answers = new Queue<Func<Form, bool>>(new Func<Form, bool>[] {
+                    f => WriteNote(f, "note A", first),
+                    f => WriteNote(f, "note B", second),
+                    f => WriteNote(f, "note A changed", third, true) });
+                using (Dialogs dialogs = new Dialogs(f => f is FrmNote && answers.Dequeue()(f)))
+                {
+                    PosterImage poster = Ui.Start(dialogs);
+                    poster.importTiff(0, Ui.WriteTiff("modify", 600, 400));
+                    RightClick(poster, 100, 80, "addNewNoteToolStripMenuItem");
+                    RightClick(poster, 300, 200, "addNewNoteToolStripMenuItem");
+                    RightClick(poster, 100, 80, "modifyNoteToolStripMenuItem");
+
+                    Reopen(poster, "modify");
+                    ObjToPaint a = Notes(poster).Single(n => n.x == 100);
+                    ObjToPaint b = Notes(poster).Single(n => n.x == 300);
+                    Assert.Equal("note A changed", General.RTF2STR(a.desc).Trim());
+                    Assert.Equal(new[] { Path.GetFullPath(Ui.Images + "modify.third.txt") }, a.smallAttach.Images.Keys.Cast<string>());
+                    Assert.False(File.Exists(Ui.Images + "modify.first.txt"));
+                    Assert.Equal("note B", General.RTF2STR(b.desc).Trim());
+                    Assert.Equal(new[] { Path.GetFullPath(Ui.Images + "modify.second.txt") }, b.smallAttach.Images.Keys.Cast<string>());
+                    poster.Dispose();
+                }
+            });
+        }
+
+        [Fact]
+        public void RemovedNoteTakesItsAttachmentAndTheCatalogueMark()
+        {
+            Ui.Run(() =>
+            {
+                string memo = TempFile("memo.txt");
+                using (Dialogs dialogs = new Dialogs(f => WriteNote(f, "", memo)))
+                {
+                    PosterImage poster = Ui.Start(dialogs);
+                    poster.importTiff(0, Ui.WriteTiff("remove", 600, 400));
+                    RightClick(poster, 100, 80, "addNewNoteToolStripMenuItem");
+                    Assert.Equal("", Assert.Single(Notes(poster)).desc);
+                    poster.makeMenu("remove");
+                    poster.fSelectFile.show(poster, null);
+                    Assert.True(poster.fSelectFile.lblNote0.Visible);
+
+                    RightClick(poster, 100, 80, "removeNoteToolStripMenuItem");
+
+                    Assert.Contains("Do you really want to delete this note?", dialogs.Shown);
+                    Assert.Empty(Notes(Reopen(poster, "remove")));
+                    Assert.False(File.Exists(Ui.Images + "remove.memo.txt"));
+                    Assert.False(poster.fileImportedData[0].hasNotes);
+                    Assert.False(poster.fSelectFile.lblNote0.Visible);
+                    poster.Dispose();
+                }
+            });
+        }
+    }
+}
