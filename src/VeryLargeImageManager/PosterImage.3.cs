@@ -122,7 +122,7 @@ namespace VeryLargeImageManager
 			{
 				// Parts are stored flat by file name only; an existing part with the same name is
 				// deleted first, because CreatePart throws on a duplicate URI.
-				string destFilename = ".\\" + Path.GetFileName(fileToAdd);
+				string destFilename = Path.GetFileName(fileToAdd);
 				Uri uri = PackUriHelper.CreatePartUri(new Uri(destFilename, UriKind.Relative));
 				if (zip.PartExists(uri))
 				{
@@ -157,7 +157,7 @@ namespace VeryLargeImageManager
 						// Each part path is resolved to a full path and must stay inside the
 						// images folder; entries whose URI climbs out with ".." are skipped rather
 						// than written elsewhere.
-						string imagesDir = Path.GetFullPath(General.getRootPath() + "images").TrimEnd('\\') + "\\";
+						string imagesDir = Path.GetFullPath(General.getRootPath() + "images\\");
 						string targetFile = Path.GetFullPath(General.getRootPath() + "images"+ finalFile);
 						if (!targetFile.StartsWith(imagesDir, StringComparison.OrdinalIgnoreCase)){
 							continue;

@@ -47,6 +47,18 @@ namespace VeryLargeImageManager.Tests
         {
             timer.Dispose();
         }
+
+        /// <summary>Types a path into an open or save file dialog and presses its button.</summary>
+        public static bool TypeFileName(Form f, string path)
+        {
+            FieldInfo owner = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance);
+            if (owner == null || !(owner.GetValue(f) is FileDialog))
+                return false;
+            FileDialog dialog = (FileDialog)owner.GetValue(f);
+            Ui.Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+            Ui.Get<Button>(dialog, "openSaveButton").PerformClick();
+            return true;
+        }
     }
 
     public static class Ui
@@ -132,7 +144,10 @@ namespace VeryLargeImageManager.Tests
 
         public static T Get<T>(object owner, string field)
         {
-            return (T)owner.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
+            Type type = owner.GetType();
+            while (type.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance) == null)
+                type = type.BaseType;
+            return (T)type.GetField(field, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
         }
 
         public static object Call(object owner, string method, params object[] args)
