@@ -36,8 +36,13 @@ namespace VeryLargeImageManager.Tests
                     answered.Add(f);
                     FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                     Shown.Add(text != null ? (string)text.GetValue(f) : f.GetType().Name);
-                    if (handle == null || !handle(f))
-                        f.DialogResult = text != null ? DialogResult.Yes : DialogResult.Cancel;
+                    // Answered from the window's own loop, not inside this tick: an answer may
+                    // open another modal window, and Mono fires no tick while one runs.
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        if (handle == null || !handle(f))
+                            f.DialogResult = text != null ? DialogResult.Yes : DialogResult.Cancel;
+                    }));
                 }
             };
             timer.Start();
