@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 using System.Net;
-using VeryLargeImageManager;
+using System.Windows.Forms;
 using Xunit;
 
 namespace VeryLargeImageManager.Tests
@@ -22,19 +22,72 @@ namespace VeryLargeImageManager.Tests
         }
 
         [Fact]
-        public void ProxySettingsAreSavedAndApplied()
+        public void ProxySettingsAreSavedAppliedAndComeBackAfterARestart()
         {
             File.Delete(Proxy.SettingsFile);
-            Assert.Same(GlobalProxySelection.GetEmptyWebProxy().GetType(), Proxy.getProxy().GetType());
+            Ui.Run(() =>
+            {
+                bool useProxy = true;
+                string shownAddress = null;
+                using (Dialogs dialogs = new Dialogs(f =>
+                {
+                    if (!(f is FrmProxy))
+                        return false;
+                    shownAddress = Ui.Get<TextBox>(f, "txtAddress").Text;
+                    Ui.Get<CheckBox>(f, "chkUseProxy").Checked = useProxy;
+                    Ui.Get<TextBox>(f, "txtAddress").Text = "localhost";
+                    Ui.Get<NumericUpDown>(f, "numPort").Value = 3128;
+                    Ui.Get<Button>(f, "btnOK").PerformClick();
+                    return true;
+                }))
+                {
+                    PosterImage poster = Ui.Start(dialogs);
+                    Assert.IsNotType<WebProxy>(GlobalProxySelection.Select);
+                    Ui.Get<ToolStripMenuItem>(poster, "proxySettingsToolStripMenuItem").PerformClick();
+                    Assert.Equal("", shownAddress);
+                    Assert.Equal(new Uri("http://localhost:3128/"), Assert.IsType<WebProxy>(GlobalProxySelection.Select).Address);
+                    poster.Dispose();
 
-            Proxy.save(true, "localhost", 3128, "user", "secret");
-            WebProxy proxy = Assert.IsType<WebProxy>(Proxy.getProxy());
-            Assert.Equal(new Uri("http://localhost:3128/"), proxy.Address);
-            Assert.Equal("secret", ((NetworkCredential)proxy.Credentials).Password);
+                    GlobalProxySelection.Select = GlobalProxySelection.GetEmptyWebProxy();
+                    poster = Ui.Start(dialogs);
+                    Assert.Equal(new Uri("http://localhost:3128/"), Assert.IsType<WebProxy>(GlobalProxySelection.Select).Address);
 
-            Proxy.save(false, "localhost", 3128, "", "");
-            Assert.IsNotType<WebProxy>(Proxy.getProxy());
+                    useProxy = false;
+                    Ui.Get<ToolStripMenuItem>(poster, "proxySettingsToolStripMenuItem").PerformClick();
+                    Assert.Equal("localhost", shownAddress);
+                    Assert.IsNotType<WebProxy>(GlobalProxySelection.Select);
+                    poster.Dispose();
+                }
+            });
             File.Delete(Proxy.SettingsFile);
+        }
+
+        [Fact]
+        public void AboutAndDonateShowTheirValues()
+        {
+            Ui.Run(() =>
+            {
+                string version = null, donation = null;
+                using (Dialogs dialogs = new Dialogs(f =>
+                {
+                    if (f is About)
+                        version = Ui.Get<Label>(f, "lblVersion").Text;
+                    else if (f is Donate)
+                        donation = Ui.Get<Label>(f, "lblMessage").Text;
+                    return false;
+                }))
+                {
+                    File.WriteAllText(General.getRootPath() + "firstrun.dat", DateTime.Now.AddDays(-5).ToString("o"));
+                    PosterImage poster = Ui.Start(dialogs);
+                    Assert.StartsWith("You have been using " + General.APP_TITLE + " for 5 days.", donation);
+
+                    Ui.Get<ToolStripMenuItem>(poster, "donateToolStripMenuItem").PerformClick();
+                    Assert.DoesNotContain("You have been using", donation);
+                    Ui.Get<ToolStripMenuItem>(poster, "aboutToolStripMenuItem1").PerformClick();
+                    Assert.Equal("Version " + typeof(PosterImage).Assembly.GetName().Version, version);
+                    poster.Dispose();
+                }
+            });
         }
     }
 }

@@ -123,9 +123,10 @@ namespace VeryLargeImageManager.Tests
         {
             if (Directory.Exists(Images))
                 Directory.Delete(Images, true);
+            int reminders = dialogs.Shown.Count(s => s == "Donate");
             PosterImage poster = new PosterImage(new string[0]);
             poster.Show();
-            WaitFor(() => dialogs.Shown.Contains("Donate"));
+            WaitFor(() => dialogs.Shown.Count(s => s == "Donate") > reminders);
             return poster;
         }
 
