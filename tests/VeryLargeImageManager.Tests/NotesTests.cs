@@ -11,7 +11,7 @@ namespace VeryLargeImageManager.Tests
     public class NotesTests
     {
         /// <summary>Answers the note editor: types the text, drops or adds attachments, OK.</summary>
-        public static bool WriteNote(Form f, string text, string attach, bool dropAttachments = false)
+        internal static bool WriteNote(Form f, string text, string attach, bool dropAttachments = false)
         {
             if (!(f is FrmNote))
                 return false;
@@ -28,7 +28,7 @@ namespace VeryLargeImageManager.Tests
             return true;
         }
 
-        public static string TempFile(string name)
+        internal static string TempFile(string name)
         {
             string path = Path.Combine(Path.GetTempPath(), name);
             File.WriteAllText(path, name);
@@ -36,7 +36,7 @@ namespace VeryLargeImageManager.Tests
         }
 
         /// <summary>A right click at (x, y) of the view, then a click on the context menu's item.</summary>
-        public static void RightClick(PosterImage poster, int x, int y, string item)
+        internal static void RightClick(PosterImage poster, int x, int y, string item)
         {
             Ui.Raise(poster.picImg, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, x, y, 0));
             Ui.Get<ToolStripMenuItem>(poster, item).PerformClick();
@@ -82,7 +82,7 @@ namespace VeryLargeImageManager.Tests
 
                     note = Assert.Single(Notes(Reopen(poster, "notes")));
                     Assert.Equal("first note", General.RTF2STR(note.desc).Trim());
-                    Assert.Equal(1, note.smallAttach.Images.Count);
+                    Assert.Single(note.smallAttach.Images.Keys.Cast<string>());
                     poster.makeMenu("notes");
                     Assert.True(poster.fileImportedData[0].hasNotes);
                     poster.Dispose();
