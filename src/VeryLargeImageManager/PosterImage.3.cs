@@ -510,7 +510,8 @@ namespace VeryLargeImageManager
 			}else if(this.bitXPixel == 32){
 				rInt = new Bitmap(w, h, PixelFormat.Format32bppRgb );
 			}else if(this.bitXPixel == 24){
-				rInt = new Bitmap(w, h, PixelFormat.Format24bppRgb );
+				// 32-bit as well: Mono's PictureBox shows a 24-bit bitmap as transparent.
+				rInt = new Bitmap(w, h, PixelFormat.Format32bppRgb );
 			}else if(this.bitXPixel == 16){
 				rInt = new Bitmap(w, h, PixelFormat.Format16bppRgb555 );
 			}
