@@ -148,6 +148,18 @@ namespace VeryLargeImageManager.Tests
             typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
         }
 
+        /// <summary>The colour the screen shows at (x, y) of a control, once it has painted.</summary>
+        public static System.Drawing.Color OnScreen(Control control, int x, int y)
+        {
+            control.Refresh();
+            using (System.Drawing.Bitmap pixel = new System.Drawing.Bitmap(1, 1))
+            {
+                using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(pixel))
+                    g.CopyFromScreen(control.PointToScreen(new System.Drawing.Point(x, y)), System.Drawing.Point.Empty, new System.Drawing.Size(1, 1));
+                return pixel.GetPixel(0, 0);
+            }
+        }
+
         public static T Get<T>(object owner, string field)
         {
             Type type = owner.GetType();

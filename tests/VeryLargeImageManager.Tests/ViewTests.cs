@@ -78,6 +78,7 @@ namespace VeryLargeImageManager.Tests
                     Assert.Equal(40, poster.curX);
                     Assert.Equal(30, poster.curY);
                     Assert.Equal(Color.FromArgb(30, 0, 40), ((Bitmap)poster.picImg.Image).GetPixel(0, 0));
+                    Assert.Equal(Color.FromArgb(30, 0, 40), Ui.OnScreen(poster.picImg, 0, 0));
                     Assert.Equal("x:000100px y:000100px ", Ui.Get<ToolStripStatusLabel>(poster, "toolStripPos").Text);
 
                     // The wheel goes one zoom item down, to 75 %.
