@@ -114,6 +114,8 @@ namespace VeryLargeImageManager
                 sw.WriteLine(obj.x + "\r\n" + obj.y + "\r\n" + obj.color.A + "\r\n" + obj.color.R + "\r\n" + obj.color.G + "\r\n" + obj.color.B + "\r\n" +
                              obj.delta + "\r\n" + attach + obj.desc + "\r\n" + General.END_NOTE);
             }
+            // The catalogue reads its notes mark from the files again.
+            ((PosterImage)Owner).makeMenu(tiffName);
         }
     }
 }

@@ -71,6 +71,9 @@ namespace VeryLargeImageManager.Tests
                     Assert.Equal("first note", General.RTF2STR(note.desc).Trim());
                     Assert.Equal(Path.GetFullPath(Ui.Images + "notes.memo.txt"), note.smallAttach.Images.Keys[0]);
                     Assert.Equal("memo.txt", File.ReadAllText(Ui.Images + "notes.memo.txt"));
+                    poster.fSelectFile.show(poster, null);
+                    Assert.True(poster.fSelectFile.lblNote0.Visible);
+                    poster.fSelectFile.Hide();
 
                     Ui.Raise(poster.picImg, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 102, 81, 0));
                     Assert.True(poster.panToolTip.Visible);
@@ -83,8 +86,6 @@ namespace VeryLargeImageManager.Tests
                     note = Assert.Single(Notes(Reopen(poster, "notes")));
                     Assert.Equal("first note", General.RTF2STR(note.desc).Trim());
                     Assert.Single(note.smallAttach.Images.Keys.Cast<string>());
-                    poster.makeMenu("notes");
-                    Assert.True(poster.fileImportedData[0].hasNotes);
                     poster.Dispose();
                 }
             });
@@ -133,7 +134,6 @@ namespace VeryLargeImageManager.Tests
                     poster.importTiff(0, Ui.WriteTiff("remove", 600, 400));
                     RightClick(poster, 100, 80, "addNewNoteToolStripMenuItem");
                     Assert.Equal("", Assert.Single(Notes(poster)).desc);
-                    poster.makeMenu("remove");
                     poster.fSelectFile.show(poster, null);
                     Assert.True(poster.fSelectFile.lblNote0.Visible);
 
