@@ -1,4 +1,5 @@
 using System.IO;
+using System.Windows.Forms;
 using Xunit;
 
 namespace VeryLargeImageManager.Tests
@@ -28,22 +29,35 @@ namespace VeryLargeImageManager.Tests
         }
 
         [Fact]
-        public void RawImportOfAFileTheConverterCannotReadShowsItsError()
+        public void RawImportCancelledOrUnreadableEndsInItsMessage()
         {
             Ui.Run(() =>
             {
-                using (Dialogs dialogs = new Dialogs(f => f is FrmRAWFlags && (f.DialogResult = System.Windows.Forms.DialogResult.OK) == System.Windows.Forms.DialogResult.OK))
+                DialogResult answer = DialogResult.Cancel;
+                using (Dialogs dialogs = new Dialogs(f => Answer(f, answer)))
                 {
                     PosterImage poster = Ui.Start(dialogs);
                     string notRaw = Path.Combine(Path.GetTempPath(), "notraw.nef");
                     File.WriteAllText(notRaw, "not a camera file");
                     poster.importRaw(0, notRaw);
+                    Assert.Contains("Operation cancelled by user", dialogs.Shown);
 
+                    answer = DialogResult.OK;
+                    poster.importRaw(0, notRaw);
                     Assert.Contains(dialogs.Shown, s => s.StartsWith("Importing cancelled due to the following error:"));
                     Assert.Empty(Directory.GetFiles(Ui.Images, "notraw*"));
                     poster.Dispose();
                 }
             });
+        }
+
+        /// <summary>Answers the RAW options dialog with OK or Cancel.</summary>
+        private static bool Answer(Form f, DialogResult answer)
+        {
+            if (!(f is FrmRAWFlags))
+                return false;
+            f.DialogResult = answer;
+            return true;
         }
     }
 }

@@ -93,6 +93,11 @@ namespace VeryLargeImageManager.Tests
                     Assert.InRange(poster.curX, -1, 0);
                     Assert.InRange(poster.curY, -1, 0);
 
+                    poster.preview.Close();
+                    Ui.Get<ToolStripMenuItem>(poster, "previewToolStripMenuItem1").PerformClick();
+                    Assert.True(poster.preview.Visible);
+                    Assert.Equal("Minimap - Zoom 75%", poster.preview.Text);
+
                     Ui.Get<ToolStripMenuItem>(poster, "tiffInfoToolStripMenuItem1").PerformClick();
                     Assert.Contains(Ui.Get<ListView>(poster.tiffInfo, "lvInfo").Items.Cast<ListViewItem>(), i => i.SubItems[1].Text == "1,500 pixel");
                     poster.Dispose();
