@@ -14,6 +14,12 @@ namespace VeryLargeImageManager
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // An error in an event handler is shown and the program goes on, as .NET Framework
+            // does by default; Mono would end the program instead.
+            Application.ThreadException += delegate (object sender, System.Threading.ThreadExceptionEventArgs e)
+            {
+                MessageBox.Show(e.Exception.Message, General.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            };
             Application.Run(new PosterImage(args));
         }
     }
