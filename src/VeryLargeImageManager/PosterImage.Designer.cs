@@ -726,7 +726,7 @@ namespace VeryLargeImageManager
             this.toolStripButton4.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripButton4.Name = "toolStripButton4";
             this.toolStripButton4.Size = new System.Drawing.Size(23, 22);
-            this.toolStripButton4.Text = "_";
+            this.toolStripButton4.Text = "–";
             this.toolStripButton4.ToolTipText = "Minimize";
             this.toolStripButton4.Click += new System.EventHandler(this.toolStripButton4_Click);
             // 
