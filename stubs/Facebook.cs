@@ -23,31 +23,18 @@ namespace Facebook
         public string AppId { get; set; }
 
         /// <summary>
-        /// https://www.facebook.com/dialog/oauth?client_id=AppId&amp;redirect_uri=...&amp;name=value...
-        /// The redirect URI is LoginSuccessUrl unless the parameters hold "redirect_uri".
+        /// https://www.facebook.com/dialog/oauth?client_id=AppId&amp;redirect_uri=LoginSuccessUrl
+        /// followed by each parameter as name=value.
         /// </summary>
         public Uri GetLoginUrl(IDictionary<string, object> parameters)
         {
-            string redirectUri = LoginSuccessUrl;
-            if (parameters != null && parameters.ContainsKey("redirect_uri") && parameters["redirect_uri"] != null)
-            {
-                redirectUri = FacebookClient.ToText(parameters["redirect_uri"]);
-            }
-
             StringBuilder url = new StringBuilder("https://www.facebook.com/dialog/oauth");
             url.Append("?client_id=").Append(Uri.EscapeDataString(AppId ?? ""));
-            url.Append("&redirect_uri=").Append(Uri.EscapeDataString(redirectUri));
-            if (parameters != null)
+            url.Append("&redirect_uri=").Append(Uri.EscapeDataString(LoginSuccessUrl));
+            foreach (KeyValuePair<string, object> p in parameters)
             {
-                foreach (KeyValuePair<string, object> p in parameters)
-                {
-                    if (p.Key == "client_id" || p.Key == "redirect_uri")
-                    {
-                        continue;
-                    }
-                    url.Append('&').Append(Uri.EscapeDataString(p.Key));
-                    url.Append('=').Append(Uri.EscapeDataString(FacebookClient.ToText(p.Value)));
-                }
+                url.Append('&').Append(Uri.EscapeDataString(p.Key));
+                url.Append('=').Append(Uri.EscapeDataString(FacebookClient.ToText(p.Value)));
             }
             return new Uri(url.ToString());
         }
@@ -179,7 +166,7 @@ namespace Facebook
         /// <summary>GET GraphUrl + path; returns a JsonObject when the answer is a JSON object.</summary>
         public object Get(string path)
         {
-            string url = GraphUrl + Normalize(path);
+            string url = GraphUrl + path;
             url += (url.IndexOf('?') < 0 ? "?" : "&") + "access_token=" + Uri.EscapeDataString(accessToken ?? "");
             HttpWebRequest request = (HttpWebRequest)WebRequest.Create(url);
             request.Method = "GET";
@@ -212,7 +199,7 @@ namespace Facebook
                 }
             }
 
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(GraphUrl + Normalize(path));
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(GraphUrl + path);
             request.Method = "POST";
             byte[] body;
             if (multipart)
@@ -241,12 +228,6 @@ namespace Facebook
         internal static string ToText(object value)
         {
             return Convert.ToString(value, CultureInfo.InvariantCulture) ?? "";
-        }
-
-        private static string Normalize(string path)
-        {
-            path = path ?? "";
-            return path.StartsWith("/") ? path : "/" + path;
         }
 
         private static byte[] MultipartBody(Dictionary<string, object> values, string boundary)
