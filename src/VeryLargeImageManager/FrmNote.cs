@@ -8,8 +8,8 @@ namespace VeryLargeImageManager
 {
     /// <summary>
     /// Writes a note's text and its attachments. A changed note is handed back through obj for
-    /// the caller to save; a new one is appended here to the image's .note file, which the
-    /// caller then reloads.
+    /// the caller to save; a new one is saved here to the image's .note file, which the caller
+    /// then reloads.
     /// </summary>
     public partial class FrmNote : Form
     {
@@ -76,46 +76,18 @@ namespace VeryLargeImageManager
         private void btnOK_Click(object sender, EventArgs e)
         {
             obj.desc = rtbNote.TextLength == 0 ? "" : rtbNote.Rtf;
-            if (modify)
+            // The whole new set, even when empty: saveObjToPaint writes it in place of the old,
+            // copying attachments from outside the images folder into it.
+            obj.newSmallAttach = smallAttach;
+            obj.newLargeAttach = largeAttach;
+            if (!modify)
             {
-                // The whole new set, even when empty: saveObjToPaint writes it in place of the old.
-                obj.newSmallAttach = smallAttach;
-                obj.newLargeAttach = largeAttach;
+                // A new note is already in the owner's list; the caller reloads it from the file,
+                // and the catalogue reads its notes mark from the files again.
+                ((PosterImage)Owner).saveObjToPaint();
+                ((PosterImage)Owner).makeMenu(tiffName);
             }
-            else
-                appendNote();
             DialogResult = DialogResult.OK;
-        }
-
-        /// <summary>
-        /// Appends the note to the .note file in the block that saveObjToPaint writes, copying
-        /// attachments from outside the images folder into it under the image's name.
-        /// </summary>
-        private void appendNote()
-        {
-            string images = General.getRootPath() + "images\\";
-            string attach = "";
-            foreach (string f in smallAttach.Images.Keys)
-            {
-                string name = Path.GetFileName(f);
-                if (!Path.GetDirectoryName(f).Equals(General.getRootPath() + "images", StringComparison.InvariantCultureIgnoreCase))
-                {
-                    name = Path.GetFileNameWithoutExtension(tiffName) + "." + name;
-                    File.Copy(f, images + name, true);
-                    File.SetAttributes(images + name, FileAttributes.Archive);
-                }
-                attach += name + "|";
-            }
-            if (!attach.Equals(""))
-                attach = "••••Attach••••" + attach + "\r\n";
-
-            using (StreamWriter sw = new StreamWriter(Path.ChangeExtension(images + tiffName, ".note"), true))
-            {
-                sw.WriteLine(obj.x + "\r\n" + obj.y + "\r\n" + obj.color.A + "\r\n" + obj.color.R + "\r\n" + obj.color.G + "\r\n" + obj.color.B + "\r\n" +
-                             obj.delta + "\r\n" + attach + obj.desc + "\r\n" + General.END_NOTE);
-            }
-            // The catalogue reads its notes mark from the files again.
-            ((PosterImage)Owner).makeMenu(tiffName);
         }
     }
 }

@@ -579,7 +579,7 @@ namespace VeryLargeImageManager
         /// Salva le note sul file
         /// </summary>
         /// <param name="modObj">oggetto modificato</param>
-        private void saveObjToPaint(ObjToPaint modObj=null)
+        public void saveObjToPaint(ObjToPaint modObj=null)
         {
             string pathObj = Path.ChangeExtension(General.getRootPath() + "images\\" + toolStripTiffName.Text, ".note");
             StreamWriter t2 = new StreamWriter(pathObj, false);
