@@ -1192,6 +1192,7 @@ namespace VeryLargeImageManager
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Catalogue";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmSelectFile_FormClosing);
+            this.Deactivate += new System.EventHandler(this.menu_MenuActivate);
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.pan0.ResumeLayout(false);

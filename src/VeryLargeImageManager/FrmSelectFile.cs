@@ -85,7 +85,7 @@ namespace VeryLargeImageManager
         {
             FileData[] data = poster == null ? null : poster.fileImportedData;
             int pos = poster == null ? 0 : poster.pointFileList + n;
-            if (data == null || pos >= data.Length)
+            if (data == null || pos >= poster.fileImported.Length)
                 return;
             string text = textFiles[n].Text.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' ');
             if (text == (data[pos].desc ?? ""))
@@ -108,7 +108,10 @@ namespace VeryLargeImageManager
             saveDesc(slotOf(sender));
         }
 
-        /// <summary>A description being typed is kept before a menu command refills the slots.</summary>
+        /// <summary>
+        /// A description being typed is kept before a menu command refills the slots, and when
+        /// the window loses activation (the main window's File > Exit ends the process at once).
+        /// </summary>
         private void menu_MenuActivate(object sender, EventArgs e)
         {
             saveDescs();

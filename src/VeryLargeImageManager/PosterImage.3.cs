@@ -220,10 +220,9 @@ namespace VeryLargeImageManager
 			}
 			Application.DoEvents();
 			
-			// Every existing file starting with the archive's base name is deleted first, so
-			// volumes left from an earlier, larger backup are not mixed into this one. Any
-			// unrelated file sharing that prefix is deleted too.
-			FileInfo[] lstFiles = (new DirectoryInfo(Path.GetDirectoryName(compressedFileName))).GetFiles(Path.GetFileNameWithoutExtension(compressedFileName) + "*");
+			// Every existing volume of the archive (its base name, a dot, then the rest) is deleted
+			// first, so volumes left from an earlier, larger backup are not mixed into this one.
+			FileInfo[] lstFiles = (new DirectoryInfo(Path.GetDirectoryName(compressedFileName))).GetFiles(Path.GetFileNameWithoutExtension(compressedFileName) + ".*");
 			double perc = 0;
 			foreach( var currFile in lstFiles){
 				currFile.Delete();
@@ -393,10 +392,10 @@ namespace VeryLargeImageManager
 			}
 
 			DirectoryInfo di = new DirectoryInfo(General.getRootPath() + "images\\");
-			// Removes every cached tile, thumbnail and .elab of an earlier import with the same
-			// base name before cutting new tiles; GC.Collect frees Bitmaps that still hold those
-			// files open.
-			FileInfo[] lstFiles = di.GetFiles(Path.GetFileNameWithoutExtension(this.toolStripTiffName.Text) + "*.*");
+			// Removes every cached tile, thumbnail and .elab of an earlier import of the same image
+			// (its base name, a dot, then the rest) before cutting new tiles; GC.Collect frees
+			// Bitmaps that still hold those files open.
+			FileInfo[] lstFiles = di.GetFiles(Path.GetFileNameWithoutExtension(this.toolStripTiffName.Text) + ".*");
 			
 			foreach( var currFile in lstFiles){
 				bool boolo = false;

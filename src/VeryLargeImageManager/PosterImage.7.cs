@@ -328,7 +328,7 @@ namespace VeryLargeImageManager
 
 
             DirectoryInfo d = new DirectoryInfo(General.getRootPath() + "images\\");
-            FileInfo[] f2 = d.GetFiles(Path.GetFileName(imageName + "*" + "bmp"));
+            FileInfo[] f2 = d.GetFiles(Path.GetFileName(imageName + ".*" + "bmp"));
 
             double d1 = 100d / f2.Length;
             //enumerate files               

@@ -32,7 +32,7 @@ namespace VeryLargeImageManager{
         public int zoomImgWidth;
         public int zoomImgHeight;
         private string[] mainArgs;
-        private FileInfo[] fileImported;
+        public FileInfo[] fileImported;
         public FileData[] fileImportedData;
         public int pointFileList;
         private bool importAs8Bit;
@@ -350,10 +350,10 @@ namespace VeryLargeImageManager{
                 StreamReader sr = new StreamReader(info.FullName);
                 fileImportedData[i].width = int.Parse(sr.ReadLine());
                 fileImportedData[i].height = int.Parse(sr.ReadLine());
-                // This adds the sizes of every file whose name starts with the base name,
-                // including the .elab itself. A .note file with content marks the entry as having
-                // notes.
-                FileInfo[] relativeFiles = dir.GetFiles(Path.GetFileNameWithoutExtension(info.Name) + "*.*");
+                // This adds the sizes of every file of the image (its base name, a dot, then the
+                // rest), including the .elab itself. A .note file with content marks the entry as
+                // having notes.
+                FileInfo[] relativeFiles = dir.GetFiles(Path.GetFileNameWithoutExtension(info.Name) + ".*");
                 foreach (FileInfo fi in relativeFiles)
                 {
                     fileImportedData[i].size += fi.Length;

@@ -28,7 +28,8 @@ namespace VeryLargeImageManager.Tests
         {
             Ui.Run(() =>
             {
-                using (Dialogs dialogs = new Dialogs(FileNames(Ui.WriteTiff("big", 600, 400), Ui.WriteTiff("small", 300, 200))))
+                // "b" is imported after "bee", whose name starts the same.
+                using (Dialogs dialogs = new Dialogs(FileNames(Ui.WriteTiff("bee", 600, 400), Ui.WriteTiff("b", 300, 200))))
                 {
                     PosterImage poster = Ui.Start(dialogs);
                     FrmSelectFile catalogue = poster.fSelectFile;
@@ -38,10 +39,12 @@ namespace VeryLargeImageManager.Tests
 
                     Assert.Equal("Catalogue - 2 file/s imported", catalogue.Text);
                     Assert.False(catalogue.lblCatEmpty.Visible);
-                    Assert.Equal(new[] { "big", "600 pixel", "400 pixel", "Full" }, new[] { catalogue.lblFile0.Text, catalogue.lblX0.Text, catalogue.lblY0.Text, catalogue.lblQuality0.Text });
-                    Assert.Equal(new[] { "small", "300 pixel", "200 pixel", "Low" }, new[] { catalogue.lblFile1.Text, catalogue.lblX1.Text, catalogue.lblY1.Text, catalogue.lblQuality1.Text });
-                    Assert.NotNull(catalogue.picFile0.Image);
-                    Assert.EndsWith(" byte", catalogue.lblSize1.Text);
+                    Assert.Equal(new[] { "b", "300 pixel", "200 pixel", "Low" }, new[] { catalogue.lblFile0.Text, catalogue.lblX0.Text, catalogue.lblY0.Text, catalogue.lblQuality0.Text });
+                    Assert.Equal(new[] { "bee", "600 pixel", "400 pixel", "Full" }, new[] { catalogue.lblFile1.Text, catalogue.lblX1.Text, catalogue.lblY1.Text, catalogue.lblQuality1.Text });
+                    Assert.NotNull(catalogue.picFile1.Image);
+                    FileInfo[] files = new DirectoryInfo(Ui.Images).GetFiles();
+                    Assert.Equal(files.Where(f => f.Name.StartsWith("b.")).Sum(f => f.Length).ToString("#,###") + " byte", catalogue.lblSize0.Text);
+                    Assert.Equal(files.Where(f => f.Name.StartsWith("bee.")).Sum(f => f.Length).ToString("#,###") + " byte", catalogue.lblSize1.Text);
                     Assert.False(catalogue.lblFile2.Visible);
                     poster.Dispose();
                 }
@@ -87,6 +90,9 @@ namespace VeryLargeImageManager.Tests
                     Ui.Raise(catalogue.textFile1, "OnLeave", EventArgs.Empty);
                     Assert.Equal("the second", File.ReadAllLines(Ui.Images + "two.elab")[6]);
                     Assert.Equal("the second", poster.fileImportedData[1].desc);
+                    catalogue.textFile0.Text = "the first";
+                    Ui.Call(catalogue, "OnDeactivate", EventArgs.Empty);
+                    Assert.Equal("the first", File.ReadAllLines(Ui.Images + "one.elab")[6]);
 
                     Ui.Raise(catalogue.picFile1, "OnClick", EventArgs.Empty);
                     Assert.Equal("two", Ui.Get<ToolStripStatusLabel>(poster, "toolStripTiffName").Text);
@@ -99,7 +105,7 @@ namespace VeryLargeImageManager.Tests
                     catalogue.compressToToolStripMenuItem0.DropDownItems["LowToolStripMenuItem"].PerformClick();
                     Assert.Equal("Low", catalogue.lblQuality0.Text);
                     string[] elab = File.ReadAllLines(Ui.Images + "one.elab");
-                    Assert.Equal(new[] { "test image one", "33" }, new[] { elab[6], elab[17] });
+                    Assert.Equal(new[] { "the first", "33" }, new[] { elab[6], elab[17] });
                     byte[] tile = File.ReadAllBytes(Ui.Images + "one.1.00000.00000.bmp");
                     Assert.Equal(new byte[] { 0xFF, 0xD8 }, tile.Take(2));
                     poster.Dispose();
@@ -136,6 +142,8 @@ namespace VeryLargeImageManager.Tests
                     Assert.Empty(Directory.GetFiles(Ui.Images));
                     Assert.True(poster.fSelectFile.lblCatEmpty.Visible);
 
+                    // The menu bar opens, as a click on it does, on the emptied catalogue.
+                    Ui.Call(Ui.Get<MenuStrip>(poster.fSelectFile, "menuStrip1"), "OnMenuActivate", EventArgs.Empty);
                     Click(poster.fSelectFile, "importVLIMBToolStripMenuItem");
                     Assert.Contains("all.vlimb imported!", dialogs.Shown);
                     Assert.Equal(new[] { "keep", "other" }, new[] { poster.fSelectFile.lblFile0.Text, poster.fSelectFile.lblFile1.Text });
