@@ -695,11 +695,6 @@ namespace VeryLargeImageManager
 			value = input.GetField(TiffTag.COMPRESSION); int compression = value[0].ToInt();
 			value = input.GetField(TiffTag.PHOTOMETRIC); int photo = value[0].ToInt();
 			
-			Bitmap bmInt = new Bitmap(width, height, PixelFormat.Format48bppRgb);
-			Rectangle cloneRect = new Rectangle(0,0, bmInt.Width, bmInt.Height);
-			BitmapData bmInt_data = bmInt.LockBits(cloneRect, System.Drawing.Imaging.ImageLockMode.ReadWrite, PixelFormat.Format48bppRgb);
-			int Stride = bmInt_data.Stride;
-			
 			byte[] buffer = new byte[input.ScanlineSize()];
 			// Half the input scanline size: assumes the input has exactly 16 bits per sample, so
 			// an 8-bit source would be read as byte pairs.

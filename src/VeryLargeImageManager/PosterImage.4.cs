@@ -321,8 +321,9 @@ namespace VeryLargeImageManager
                 }
 
                 //saving image to disk in splited parts
-                // After source row i the streams hold exactly the height rows that end at i.
-                if ((i + 1) % height == 0)
+                // After source row i the streams hold exactly the height rows that end at i. The
+                // last tile row, full or partial, is left to the loop after the rows.
+                if ((i + 1) % height == 0 && i + 1 < imgHeigthSource)
                 {
                     for (int j = 0; j < fStream.Length; j++)
                     {
@@ -395,8 +396,8 @@ namespace VeryLargeImageManager
                 Application.DoEvents();
             }
 
-            // The loop above never flushes the last, partial tile row, so every column's remaining
-            // file is written out here.
+            // The loop above never flushes the last tile row, full or partial, so every column's
+            // remaining file is written out here.
             for (int j = 0; j < fStream.Length; j++)
             {
                 string fName = fStream[j].Name;

@@ -219,10 +219,11 @@ namespace VeryLargeImageManager.Tests
         }
 
         /// <summary>
-        /// Writes a 24-bit RGB TIFF whose pixel (x, y) is (y % 256, y / 256, x % 256), so every
-        /// row and column can be told by its colour.
+        /// Writes an RGB TIFF whose pixel (x, y) is (y % 256, y / 256, x % 256), so every row and
+        /// column can be told by its colour; with 16 bits a sample, each value v is v * 257 + 128 (at
+        /// most 65535), which the import's 8-bit conversion turns back into v (255 into 254).
         /// </summary>
-        public static string WriteTiff(string name, int width, int height)
+        public static string WriteTiff(string name, int width, int height, int bits = 8)
         {
             string path = Path.Combine(Path.GetTempPath(), name + ".tif");
             using (Tiff tif = Tiff.Open(path, "w"))
@@ -230,19 +231,24 @@ namespace VeryLargeImageManager.Tests
                 tif.SetField(TiffTag.IMAGEWIDTH, width);
                 tif.SetField(TiffTag.IMAGELENGTH, height);
                 tif.SetField(TiffTag.SAMPLESPERPIXEL, 3);
-                tif.SetField(TiffTag.BITSPERSAMPLE, 8);
+                tif.SetField(TiffTag.BITSPERSAMPLE, bits);
                 tif.SetField(TiffTag.PHOTOMETRIC, Photometric.RGB);
                 tif.SetField(TiffTag.PLANARCONFIG, PlanarConfig.CONTIG);
                 tif.SetField(TiffTag.ROWSPERSTRIP, height);
                 tif.SetField(TiffTag.IMAGEDESCRIPTION, "test image " + name);
-                byte[] row = new byte[width * 3];
+                int size = bits / 8;
+                byte[] row = new byte[width * 3 * size];
                 for (int y = 0; y < height; y++)
                 {
                     for (int x = 0; x < width; x++)
                     {
-                        row[x * 3] = (byte)(y % 256);
-                        row[x * 3 + 1] = (byte)(y / 256);
-                        row[x * 3 + 2] = (byte)(x % 256);
+                        int[] rgb = { y % 256, y / 256, x % 256 };
+                        for (int c = 0; c < 3; c++)
+                        {
+                            int v = size == 1 ? rgb[c] : Math.Min(rgb[c] * 257 + 128, 65535);
+                            for (int b = 0; b < size; b++)
+                                row[(x * 3 + c) * size + b] = (byte)(v >> (8 * b));
+                        }
                     }
                     tif.WriteScanline(row, y);
                 }

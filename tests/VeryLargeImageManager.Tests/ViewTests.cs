@@ -52,6 +52,14 @@ namespace VeryLargeImageManager.Tests
                         Assert.Equal(Color.FromArgb(255, 1, 43), tile.GetPixel(43, 255));
                         Assert.Equal(Color.FromArgb(0, 0, 0), tile.GetPixel(44, 255));
                     }
+
+                    // A 16-bit TIFF, answered Yes, is imported as 8 bit; its 512 rows make exactly
+                    // two rows of tiles.
+                    poster.importTiff(0, Ui.WriteTiff("deep", 300, 512, 16));
+                    Assert.Contains(dialogs.Shown, s => s.StartsWith("You are importing a 48bit image"));
+                    using (Bitmap tile = new Bitmap(Ui.Images + "deep.1.00001.00001.bmp"))
+                        Assert.Equal(Color.FromArgb(254, 1, 43), tile.GetPixel(43, 254));
+                    Assert.False(File.Exists(Ui.Images + "deep.1.00000.00002.bmp"));
                     poster.Dispose();
                 }
             });
