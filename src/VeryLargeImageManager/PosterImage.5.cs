@@ -397,6 +397,7 @@ namespace VeryLargeImageManager
                         if (noteX > widthTiff) return;
                         if (noteY > heightTiff) return;
 
+                        attachmentsToolStripMenuItem.Enabled = false;
                         addNewNoteToolStripMenuItem.Enabled = true;
                         removeNoteToolStripMenuItem.Enabled = false;
                         modifyNoteToolStripMenuItem.Enabled = false;
@@ -510,8 +511,9 @@ namespace VeryLargeImageManager
         }
 
         /// <summary>
-        /// Removes the selected note and deletes its attachment files before rewriting the notes
-        /// file. Delete errors are ignored so one locked file does not stop the rest.
+        /// Removes the selected note and deletes its attachment files that no remaining note lists
+        /// before rewriting the notes file. Delete errors are ignored so one locked file does not
+        /// stop the rest.
         /// </summary>
         private void removeNoteToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -525,6 +527,8 @@ namespace VeryLargeImageManager
                         // cancello gli attach
                         foreach (string f in selectedObj.smallAttach.Images.Keys)
                         {
+                            if (objsToPaint.Exists(ot => ot.smallAttach != null && ot.smallAttach.Images.Keys.Contains(f)))
+                                continue;
                             try
                             {
                                 File.Delete(f);

@@ -134,12 +134,23 @@ namespace VeryLargeImageManager.Tests
                     poster.importTiff(0, Ui.WriteTiff("remove", 600, 400));
                     RightClick(poster, 100, 80, "addNewNoteToolStripMenuItem");
                     Assert.Equal("", Assert.Single(Notes(poster)).desc);
+                    RightClick(poster, 300, 200, "addNewNoteToolStripMenuItem");
                     poster.fSelectFile.show(poster, null);
                     Assert.True(poster.fSelectFile.lblNote0.Visible);
 
+                    // Both notes list the one copy of memo.txt: it stays while the other lists it.
                     RightClick(poster, 100, 80, "removeNoteToolStripMenuItem");
-
                     Assert.Contains("Do you really want to delete this note?", dialogs.Shown);
+                    Assert.True(File.Exists(Ui.Images + "remove.memo.txt"));
+                    ToolStripMenuItem attachments = Ui.Get<ToolStripMenuItem>(poster, "attachmentsToolStripMenuItem");
+                    Ui.Raise(poster.picImg, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 300, 200, 0));
+                    Assert.True(attachments.Enabled);
+                    Assert.Equal("Open remove.memo.txt", attachments.DropDownItems[0].Text);
+                    // A right click where no note is offers no attachments.
+                    Ui.Raise(poster.picImg, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, 500, 350, 0));
+                    Assert.False(attachments.Enabled);
+
+                    RightClick(poster, 300, 200, "removeNoteToolStripMenuItem");
                     Assert.Empty(Notes(Reopen(poster, "remove")));
                     Assert.False(File.Exists(Ui.Images + "remove.memo.txt"));
                     Assert.False(poster.fileImportedData[0].hasNotes);
