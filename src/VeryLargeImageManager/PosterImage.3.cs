@@ -604,6 +604,8 @@ namespace VeryLargeImageManager
 			return w;
 		}
 		
+		// Runs on the prefetch thread, so it calls no Application.DoEvents: under Mono that pumps
+		// the windows' X events from this thread, beside the UI thread, and throws there.
 		public void updateDic(int zoom, int x, int y) {
 			// Tiles needed to cover the view, rounding up, e.g. a 1000-pixel width with 256-pixel
 			// tiles needs 4.
@@ -640,7 +642,6 @@ namespace VeryLargeImageManager
 				if( p.X < iniX || p.X > finX || p.Y < iniY || p.Y > finY)
 				{
 					lstBorrar.Add(p);
-					Application.DoEvents();
 				}
 			}
 			
@@ -651,7 +652,6 @@ namespace VeryLargeImageManager
 					dicBmp[p].Dispose();
 					dicBmp.Remove(p);
 				}
-				Application.DoEvents();
 			}
 			
 			{
@@ -670,7 +670,6 @@ namespace VeryLargeImageManager
 					if( i > 0 && j > 0) 
 					{
 						this.getImageFromDictionary(this.toolStripTiffName.Text, zoom,i,j,true);
-						Application.DoEvents();
 					}
 				}
 			}
