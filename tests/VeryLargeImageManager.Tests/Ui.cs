@@ -100,6 +100,8 @@ namespace VeryLargeImageManager.Tests
 
         static Ui()
         {
+            // Mono's file dialogs fall back to the Desktop folder when the folder they remember is gone.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             Thread thread = new Thread(() =>
             {
                 foreach (Action test in work.GetConsumingEnumerable())
