@@ -22,8 +22,6 @@ namespace FacebookWinForm
         public FacebookDialog()
         {
             InitializeComponent();
-            wbFaceBook.DocumentCompleted += new WebBrowserDocumentCompletedEventHandler(wbFaceBook_DocumentCompleted);
-            wbFaceBook.Navigated += new WebBrowserNavigatedEventHandler(wbFaceBook_Navigated);
         }
 
         public void NavigateToLogin(string sAppID)
