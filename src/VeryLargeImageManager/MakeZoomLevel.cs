@@ -50,11 +50,13 @@ namespace VeryLargeImageManager
                     string.Format(".{0}.00000.00000.bmp", z));
                 if (!System.IO.File.Exists(str))
                 {
-                    // Waits for a running update thread before clearing dicBmp, so the cache is
-                    // not emptied while that thread may still be using it.
+                    // Waits for a live update thread, running or blocked, before clearing dicBmp,
+                    // so the cache is not emptied while that thread may still be using it.
                     if(poster.threadUpdate!=null)
-                        if (poster.threadUpdate.ThreadState == System.Threading.ThreadState.Running)
+                        if (poster.threadUpdate.IsAlive)
                         poster.threadUpdate.Join();
+                    foreach (Bitmap cached in poster.dicBmp.Values)
+                        cached.Dispose();
                     poster.dicBmp.Clear();
                     makeZoom(z);
                 }
@@ -110,11 +112,15 @@ namespace VeryLargeImageManager
                     Graphics gx = System.Drawing.Graphics.FromImage(btmp);
                     gx.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
                     gx.Clear(System.Drawing.Color.Black);
-                    gx.DrawImage(ResizeImage(
-                        poster.getPosInTiff(y, x, sizeBmp, sizeBmp, nextZ - 1, true),
-                        General.SECTION_DIM, General.SECTION_DIM), 0, 0);
+                    Bitmap source = poster.getPosInTiff(y, x, sizeBmp, sizeBmp, nextZ - 1, true);
+                    Bitmap resized = ResizeImage(source, General.SECTION_DIM, General.SECTION_DIM);
+                    gx.DrawImage(resized, 0, 0);
+                    resized.Dispose();
+                    source.Dispose();
                     // Clears the cache after each tile, which limits how much memory piles up
                     // during generation.
+                    foreach (Bitmap cached in poster.dicBmp.Values)
+                        cached.Dispose();
                     poster.dicBmp.Clear();
                     gx.Dispose();
                     btmp.Save(System.IO.Path.GetFullPath(System.IO.Path.ChangeExtension(General.getRootPath() + "images\\" +
@@ -128,6 +134,7 @@ namespace VeryLargeImageManager
 
 
             }
+            btmp.Dispose();
 
         }
         public static Bitmap ResizeImage(Image image, int width, int height)

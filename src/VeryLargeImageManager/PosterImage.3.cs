@@ -530,26 +530,30 @@ namespace VeryLargeImageManager
 				while(objx < w)
 				{
 					try{
-						Bitmap rImg = this.getImageFromDictionary(General.getRootPath() + "images\\" + Path.GetFileName(this.toolStripTiffName.Text), zoom, sx, sy, noThread);
+						// The prefetch thread evicts and disposes tiles under this lock, so it waits
+						// until the tile is drawn.
+						lock(this.dicBmp){
+							Bitmap rImg = this.getImageFromDictionary(General.getRootPath() + "images\\" + Path.GetFileName(this.toolStripTiffName.Text), zoom, sx, sy, noThread);
 
-						// Offset of the tile's origin from the current position, zero or negative:
-						// on the first tile of a row it crops the part above and left of (x, y);
-						// afterwards rx lands on tile boundaries and it becomes 0.
-						int xr = (sx * General.SECTION_DIM) - rx;
-						int yr = (sy * General.SECTION_DIM) - ry;
+							// Offset of the tile's origin from the current position, zero or negative:
+							// on the first tile of a row it crops the part above and left of (x, y);
+							// afterwards rx lands on tile boundaries and it becomes 0.
+							int xr = (sx * General.SECTION_DIM) - rx;
+							int yr = (sy * General.SECTION_DIM) - ry;
 
-						gInt.DrawImage(rImg, objx, objy, new System.Drawing.Rectangle(-xr, -yr, rImg.Width + xr, rImg.Height + yr), GraphicsUnit.Pixel);
+							gInt.DrawImage(rImg, objx, objy, new System.Drawing.Rectangle(-xr, -yr, rImg.Width + xr, rImg.Height + yr), GraphicsUnit.Pixel);
 
-						// Process the current tile
-						rx = rx + rImg.Width + xr;
-						objx = objx + rImg.Width + xr;
+							// Process the current tile
+							rx = rx + rImg.Width + xr;
+							objx = objx + rImg.Width + xr;
 
-						// Row height is taken from the last tile drawn; if no tile in the row is
-						// drawn, the previous value is reused, and if it is 0 the outer loop does
-						// not advance.
-						ssy = rImg.Height + yr;
+							// Row height is taken from the last tile drawn; if no tile in the row is
+							// drawn, the previous value is reused, and if it is 0 the outer loop does
+							// not advance.
+							ssy = rImg.Height + yr;
 
-						sx++;
+							sx++;
+						}
 					}catch(Exception){
 						objx = w;
 						break;
@@ -587,6 +591,10 @@ namespace VeryLargeImageManager
 					lock(dicBmp) {
 						if(!dicBmp.ContainsKey(p)) {
 							dicBmp.Add(p, w);
+						}else{
+							// The other thread loaded the same tile first: its bitmap is kept.
+							w.Dispose();
+							w = dicBmp[p];
 						}
 					}
 				}
@@ -595,7 +603,7 @@ namespace VeryLargeImageManager
 			if(!noThread) {
 				// Only one prefetch thread runs at a time; requests made while it runs are
 				// dropped, not queued.
-				if(threadUpdate == null || threadUpdate.ThreadState != System.Threading.ThreadState.Running) {
+				if(threadUpdate == null || !threadUpdate.IsAlive) {
 					threadUpdate = new Thread(            unused => updateDic(zoom, x, y ));
 					threadUpdate.Start();
 				}

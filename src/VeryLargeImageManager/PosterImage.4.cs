@@ -693,7 +693,7 @@ namespace VeryLargeImageManager
                 dicBmp.Clear();
                 //make zoom levels
                 zoomManager.startZoomMaker(this.toolStripTiffName.Text, widthTiff, heightTiff, bitXPixel, this);
-                if (threadUpdate != null && threadUpdate.ThreadState == System.Threading.ThreadState.Running)
+                if (threadUpdate != null && threadUpdate.IsAlive)
                 {
                     threadUpdate.Join();
                 }

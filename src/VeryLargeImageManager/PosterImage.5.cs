@@ -716,7 +716,7 @@ namespace VeryLargeImageManager
         public void closeAll()
         {
             if (threadUpdate != null)
-                if (threadUpdate.ThreadState == System.Threading.ThreadState.Running)
+                if (threadUpdate.IsAlive)
                     threadUpdate.Join();
 
             // cancello le immagini dalla memoria
@@ -976,10 +976,12 @@ namespace VeryLargeImageManager
             toolStripMenuItem12.Checked = false;
 
             if (threadUpdate != null)
-                if (threadUpdate.ThreadState == System.Threading.ThreadState.Running)
+                if (threadUpdate.IsAlive)
                     threadUpdate.Join();
 
             // cancello dicBmp
+            foreach (Point p in dicBmp.Keys)
+                dicBmp[p].Dispose();
             dicBmp.Clear();
 
             zoomLevel = 1;
@@ -1043,10 +1045,12 @@ namespace VeryLargeImageManager
             toolStripMenuItem12.Checked = false;
             
             if (threadUpdate != null)
-                if (threadUpdate.ThreadState == System.Threading.ThreadState.Running)
+                if (threadUpdate.IsAlive)
                     threadUpdate.Join();
 
             // cancello dicBmp
+            foreach (Point p in dicBmp.Keys)
+                dicBmp[p].Dispose();
             dicBmp.Clear();
 
             zoomLevel = 2;

@@ -29,12 +29,16 @@ namespace VeryLargeImageManager
       // Waits up to three seconds for the background update thread before clearing the tile cache.
       // This keeps it from filling dicBmp with tiles of the old zoom level after the clear. Later
       // work can still write old tiles if the thread outlives the timeout.
-      if (threadUpdate != null && threadUpdate.ThreadState == ThreadState.Running)
+      if (threadUpdate != null && threadUpdate.IsAlive)
       {
         threadUpdate.Join(new TimeSpan(0, 0, 3));
       }
       // Cached bitmaps belong to the previous zoom level and must be dropped before zoomLevel
       // changes.
+      foreach (Point p in dicBmp.Keys)
+      {
+        dicBmp[p].Dispose();
+      }
       dicBmp.Clear();
       zoomLevel = 3;
       zoomPerc = 50;
@@ -104,9 +108,13 @@ namespace VeryLargeImageManager
       this.toolStripMenuItem12.Checked = false;
       // Unlike the 50% handler, this waits with no timeout, so the UI blocks until the update
       // thread ends.
-      if (threadUpdate != null && threadUpdate.ThreadState == ThreadState.Running)
+      if (threadUpdate != null && threadUpdate.IsAlive)
       {
         threadUpdate.Join();
+      }
+      foreach (Point p in dicBmp.Keys)
+      {
+        dicBmp[p].Dispose();
       }
       dicBmp.Clear();
       zoomLevel = 4;
@@ -166,9 +174,13 @@ namespace VeryLargeImageManager
       this.toolStripMenuItem11.Checked = false;
       this.toolStripMenuItem12.Checked = true;
       // Waits with no timeout for the update thread, so the UI blocks until it finishes.
-      if (threadUpdate != null && threadUpdate.ThreadState == ThreadState.Running)
+      if (threadUpdate != null && threadUpdate.IsAlive)
       {
         threadUpdate.Join();
+      }
+      foreach (Point p in dicBmp.Keys)
+      {
+        dicBmp[p].Dispose();
       }
       dicBmp.Clear();
       zoomLevel = 5;
