@@ -261,7 +261,11 @@ namespace VeryLargeImageManager
                        
                         g.Dispose();
 
+                        // The copy shown for the previous move is released once replaced.
+                        Image oldImage = picImg.Image;
                         picImg.Image = bufPic;
+                        if (oldImage != null && oldImage != pic)
+                            oldImage.Dispose();
 
                         hover = true;
                         break;
@@ -274,7 +278,12 @@ namespace VeryLargeImageManager
                 {
                     panToolTip.Visible = false;
                     if (picImg.Image != pic)
+                    {
+                        Image oldImage = picImg.Image;
                         picImg.Image = pic;
+                        if (oldImage != null)
+                            oldImage.Dispose();
+                    }
 
                     oldObjShown = null;
                 }
@@ -504,7 +513,8 @@ namespace VeryLargeImageManager
                     int objX = (int)((double)o.x / 100 * zoomPerc);
                     int objY = (int)((double)o.y / 100 * zoomPerc);
 
-                    e.Graphics.DrawRectangle(new Pen(new SolidBrush(o.color),(float) 1), new Rectangle(objX - curX - dlt, objY - curY - dlt, dlt * 2, dlt * 2));
+                    using (Pen pen = new Pen(o.color, (float)1))
+                        e.Graphics.DrawRectangle(pen, new Rectangle(objX - curX - dlt, objY - curY - dlt, dlt * 2, dlt * 2));
                     paintedObj.Add(o);
                 }
             }
@@ -588,107 +598,114 @@ namespace VeryLargeImageManager
             string pathObj = Path.ChangeExtension(General.getRootPath() + "images\\" + toolStripTiffName.Text, ".note");
             StreamWriter t2 = new StreamWriter(pathObj, false);
 
-            foreach (ObjToPaint o in objsToPaint)
+            // The writer is closed even when copying an attachment fails, so the notes written
+            // before it are kept and the file is released.
+            try
             {
-                if (o.smallAttach != null)
-                    if (o.smallAttach.Images.Count > 0)
-                    {
-                        // cancello gli attach
-                        foreach (string f in o.smallAttach.Images.Keys)
+                foreach (ObjToPaint o in objsToPaint)
+                {
+                    if (o.smallAttach != null)
+                        if (o.smallAttach.Images.Count > 0)
                         {
-                            // se c'e' ed in "o" non c'e' allora lo devo cancellare
-                            bool existsInOthers = false;
-                            if (o.newSmallAttach != null)
-                                if (!o.newSmallAttach.Images.ContainsKey(f))
+                            // cancello gli attach
+                            foreach (string f in o.smallAttach.Images.Keys)
+                            {
+                                // se c'e' ed in "o" non c'e' allora lo devo cancellare
+                                bool existsInOthers = false;
+                                if (o.newSmallAttach != null)
+                                    if (!o.newSmallAttach.Images.ContainsKey(f))
+                                    {
+                                        foreach (ObjToPaint ot in objsToPaint)
+                                            if (ot != o)
+                                                if (ot.smallAttach != null)
+                                                    if (ot.smallAttach.Images.Keys.Contains(f))
+                                                        existsInOthers = true;
+                                        if (!existsInOthers)
+                                            try
+                                            {
+                                                File.Delete(f);
+                                            }
+                                            catch (Exception)
+                                            { 
+                                            }
+                                    }
+                            }
+                        }
+
+                    // The attachment line starts with the marker, followed by "name|" for each file.
+                    // Files from outside the images folder are first copied in with the image name as
+                    // a prefix, which gives them unique names per image.
+                    string attach = "";
+                    if (o.newSmallAttach != null && o.newSmallAttach.Images.Count > 0)
+                        {
+                            attach += "••••Attach••••";
+                            // aggiungo gli attach
+                            foreach (string f in o.newSmallAttach.Images.Keys)
+                            {
+                                // copio solo se non c'e' ancora
+                                if (!Path.GetDirectoryName(f).Equals(General.getRootPath() + "images",StringComparison.InvariantCultureIgnoreCase))
                                 {
-                                    foreach (ObjToPaint ot in objsToPaint)
-                                        if (ot != o)
-                                            if (ot.smallAttach != null)
-                                                if (ot.smallAttach.Images.Keys.Contains(f))
-                                                    existsInOthers = true;
-                                    if (!existsInOthers)
+                                    // An earlier copy with the same name is deleted before copying;
+                                    // the copy also overwrites, and the Archive attribute clears any
+                                    // read-only flag carried from the source.
+                                    if (File.Exists(General.getRootPath() + "images\\" + Path.GetFileNameWithoutExtension(toolStripTiffName.Text) + "." + Path.GetFileName(f)))
+                                    {
                                         try
                                         {
-                                            File.Delete(f);
+                                            File.Delete(General.getRootPath() + "images\\" + Path.GetFileNameWithoutExtension(toolStripTiffName.Text) + "." + Path.GetFileName(f));
                                         }
                                         catch (Exception)
                                         { 
                                         }
-                                }
-                        }
-                    }
-
-                // The attachment line starts with the marker, followed by "name|" for each file.
-                // Files from outside the images folder are first copied in with the image name as
-                // a prefix, which gives them unique names per image.
-                string attach = "";
-                if (o.newSmallAttach != null && o.newSmallAttach.Images.Count > 0)
-                    {
-                        attach += "••••Attach••••";
-                        // aggiungo gli attach
-                        foreach (string f in o.newSmallAttach.Images.Keys)
-                        {
-                            // copio solo se non c'e' ancora
-                            if (!Path.GetDirectoryName(f).Equals(General.getRootPath() + "images",StringComparison.InvariantCultureIgnoreCase))
-                            {
-                                // An earlier copy with the same name is deleted before copying;
-                                // the copy also overwrites, and the Archive attribute clears any
-                                // read-only flag carried from the source.
-                                if (File.Exists(General.getRootPath() + "images\\" + Path.GetFileNameWithoutExtension(toolStripTiffName.Text) + "." + Path.GetFileName(f)))
-                                {
-                                    try
-                                    {
-                                        File.Delete(General.getRootPath() + "images\\" + Path.GetFileNameWithoutExtension(toolStripTiffName.Text) + "." + Path.GetFileName(f));
                                     }
-                                    catch (Exception)
-                                    { 
-                                    }
+
+                                    File.Copy(f, General.getRootPath() + "images\\" + Path.GetFileNameWithoutExtension(toolStripTiffName.Text) + "." + Path.GetFileName(f), true);
+                                    File.SetAttributes(General.getRootPath() + "images\\" + Path.GetFileNameWithoutExtension(toolStripTiffName.Text) + "." + Path.GetFileName(f), FileAttributes.Archive);
+
+                                    attach += Path.GetFileNameWithoutExtension(toolStripTiffName.Text) + "." + Path.GetFileName(f) + "|";
                                 }
-
-                                File.Copy(f, General.getRootPath() + "images\\" + Path.GetFileNameWithoutExtension(toolStripTiffName.Text) + "." + Path.GetFileName(f), true);
-                                File.SetAttributes(General.getRootPath() + "images\\" + Path.GetFileNameWithoutExtension(toolStripTiffName.Text) + "." + Path.GetFileName(f), FileAttributes.Archive);
-
-                                attach += Path.GetFileNameWithoutExtension(toolStripTiffName.Text) + "." + Path.GetFileName(f) + "|";
+                                else
+                                    attach += Path.GetFileName(f) + "|";
                             }
-                            else
-                                attach += Path.GetFileName(f) + "|";
-                        }
-                        attach += "\r\n";
+                            attach += "\r\n";
 
-                        // Once written, the new attachment set becomes the current one, so the
-                        // next save treats it as already stored.
-                        o.smallAttach = o.newSmallAttach;
-                        o.largeAttach = o.newLargeAttach;
+                            // Once written, the new attachment set becomes the current one, so the
+                            // next save treats it as already stored.
+                            o.smallAttach = o.newSmallAttach;
+                            o.largeAttach = o.newLargeAttach;
 
-                        o.newSmallAttach = null;
-                        o.newLargeAttach = null;
-                    }else if(modObj!=o)                        
-                        if (o.smallAttach != null)
-                            if (o.smallAttach.Images.Count > 0)                
-                            {
-                                attach += "••••Attach••••";
-                                // aggiungo gli attach
-                                foreach (string f in o.smallAttach.Images.Keys)
-                                    attach += Path.GetFileName(f) + "|";                        
+                            o.newSmallAttach = null;
+                            o.newLargeAttach = null;
+                        }else if(modObj!=o)                        
+                            if (o.smallAttach != null)
+                                if (o.smallAttach.Images.Count > 0)                
+                                {
+                                    attach += "••••Attach••••";
+                                    // aggiungo gli attach
+                                    foreach (string f in o.smallAttach.Images.Keys)
+                                        attach += Path.GetFileName(f) + "|";                        
                      
-                                attach += "\r\n";   
-                            }                     
+                                    attach += "\r\n";   
+                                }                     
                 
-                t2.WriteLine(
-                             o.x + "\r\n" +
-                             o.y + "\r\n" +
-                             o.color.A + "\r\n" +  // Alpha
-                             o.color.R + "\r\n" +  // Red
-                             o.color.G + "\r\n" +  // Green
-                             o.color.B + "\r\n" +  // Blue
-                             o.delta + "\r\n" +
-                             attach +
-                             o.desc + "\r\n" +
-                             General.END_NOTE);
+                    t2.WriteLine(
+                                 o.x + "\r\n" +
+                                 o.y + "\r\n" +
+                                 o.color.A + "\r\n" +  // Alpha
+                                 o.color.R + "\r\n" +  // Red
+                                 o.color.G + "\r\n" +  // Green
+                                 o.color.B + "\r\n" +  // Blue
+                                 o.delta + "\r\n" +
+                                 attach +
+                                 o.desc + "\r\n" +
+                                 General.END_NOTE);
+                }
             }
-
-            t2.Flush();
-            t2.Close();
+            finally
+            {
+                t2.Flush();
+                t2.Close();
+            }
 
             // se non ci sono piu' oggetti cancello il tasto
             if (new FileInfo(pathObj).Length == 0)

@@ -346,7 +346,7 @@ namespace VeryLargeImageManager
 
     private void copyNoteInClipboardToolStripMenuItem_Click(object sender, EventArgs e)
     {
-      Clipboard.SetText(txtToolTipRich.Rtf);
+      Clipboard.SetText(txtToolTipRich.Text);
     }
 
     private void wwwobdavoeuToolStripMenuItem_Click(object sender, EventArgs e)

@@ -79,9 +79,14 @@ namespace VeryLargeImageManager.Tests
                     Assert.True(poster.panToolTip.Visible);
                     Assert.Equal("first note", poster.txtToolTipRich.Text.Trim());
                     Assert.True(poster.picAttach.Visible);
+                    // A further move over the note shows a new copy and releases the last one.
+                    System.Drawing.Image shown = poster.picImg.Image;
+                    Ui.Raise(poster.picImg, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 103, 82, 0));
+                    Assert.NotSame(shown, poster.picImg.Image);
+                    Assert.Throws<ArgumentException>(() => shown.Width);
 
                     RightClick(poster, 100, 80, "copyNoteInClipboardToolStripMenuItem");
-                    Assert.Equal(poster.txtToolTipRich.Rtf, Clipboard.GetText());
+                    Assert.Equal("first note", Clipboard.GetText().Trim());
 
                     note = Assert.Single(Notes(Reopen(poster, "notes")));
                     Assert.Equal("first note", General.RTF2STR(note.desc).Trim());
@@ -117,6 +122,14 @@ namespace VeryLargeImageManager.Tests
                     Assert.False(File.Exists(Ui.Images + "modify.first.txt"));
                     Assert.Equal("note B", General.RTF2STR(b.desc).Trim());
                     Assert.Equal(new[] { Path.GetFullPath(Ui.Images + "modify.second.txt") }, b.smallAttach.Images.Keys.Cast<string>());
+
+                    // An attachment whose file is gone fails the save; the notes written before it stay.
+                    string gone = Path.Combine(Path.GetTempPath(), "gone.txt");
+                    File.Delete(gone);
+                    b.newSmallAttach = new ImageList();
+                    b.newSmallAttach.Images.Add(gone, new System.Drawing.Bitmap(16, 16));
+                    Assert.ThrowsAny<IOException>(() => poster.saveObjToPaint());
+                    Assert.Equal("note A changed", General.RTF2STR(Assert.Single(Notes(Reopen(poster, "modify"))).desc).Trim());
                     poster.Dispose();
                 }
             });
