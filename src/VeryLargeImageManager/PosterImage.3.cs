@@ -394,17 +394,20 @@ namespace VeryLargeImageManager
 			DirectoryInfo di = new DirectoryInfo(General.getRootPath() + "images\\");
 			// Removes every cached tile, thumbnail and .elab of an earlier import of the same image
 			// (its base name, a dot, then the rest) before cutting new tiles; GC.Collect frees
-			// Bitmaps that still hold those files open.
+			// Bitmaps that still hold those files open. A file still held after 100 tries, by
+			// another program, ends the import with its error.
 			FileInfo[] lstFiles = di.GetFiles(Path.GetFileNameWithoutExtension(this.toolStripTiffName.Text) + ".*");
 			
 			foreach( var currFile in lstFiles){
 				bool boolo = false;
+				int tries = 0;
 				while(!boolo)
 				{
 					try{
 						currFile.Delete();
 						boolo = true;
 					}catch(Exception){
+						if(++tries == 100) throw;
 						GC.Collect();
 						Application.DoEvents();
 					}

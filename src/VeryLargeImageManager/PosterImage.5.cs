@@ -941,9 +941,10 @@ namespace VeryLargeImageManager
                 FileInfo f = files[i];
 
                 bool cancellato = false;
-                // A delete is retried until it succeeds: each failure forces a collection to
-                // release finalizable handles, and DoEvents keeps the window responsive. A file
-                // that is never released blocks this loop.
+                int tries = 0;
+                // A delete is retried: each failure forces a collection to release finalizable
+                // handles, and DoEvents keeps the window responsive. A file still held after 100
+                // tries, by another program, is left with its error shown.
                 while (!cancellato)
                     try
                     {
@@ -951,9 +952,14 @@ namespace VeryLargeImageManager
                         cancellato = true;
                         toolStripStatus.Text = "Resetting catalogue... " + (int)(perc * i) + " %";
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
                         GC.Collect();
+                        if (++tries == 100)
+                        {
+                            MessageBox.Show(ex.Message, General.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            break;
+                        }
                     }
                     finally
                     {

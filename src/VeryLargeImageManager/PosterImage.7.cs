@@ -348,9 +348,10 @@ namespace VeryLargeImageManager
                     b.Dispose();
 
                     bool to = false;
-                    // Retries until the delete succeeds. GC.Collect releases handles still held by
-                    // unreferenced images. The loop has no limit, so a file that stays locked
-                    // keeps it spinning.
+                    int tries = 0;
+                    // Retries the delete and the move. GC.Collect releases handles still held by
+                    // unreferenced images. After 100 failed tries in all, a tile that another
+                    // program keeps locked stays as it was.
                     while (to == false)
                     {
                         try
@@ -361,6 +362,7 @@ namespace VeryLargeImageManager
                         catch (Exception)
                         {
                             GC.Collect();
+                            if (++tries >= 100) break;
                         }
                         Application.DoEvents();
                     }
@@ -376,6 +378,7 @@ namespace VeryLargeImageManager
                         catch (Exception)
                         {
                             GC.Collect();
+                            if (++tries >= 100) break;
                         }
                         Application.DoEvents();
                     }
