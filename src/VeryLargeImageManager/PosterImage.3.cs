@@ -141,10 +141,10 @@ namespace VeryLargeImageManager
 		
 		private void ExtractFileToZip(string zipFilename, List<string> lstImages  )
 		{
-			// All volumes of a split package are found by base name plus any extension, e.g.
-			// cat.vlimb, cat.000001. GetFiles gives no ordering guarantee, but each volume holds
-			// whole files, so order only changes progress.
-			FileInfo[] lstFiles = (new DirectoryInfo(Path.GetDirectoryName(zipFilename))).GetFiles(Path.GetFileNameWithoutExtension(zipFilename) + ".*");
+			// All volumes of a split package are found by the package's file name plus anything
+			// after it, e.g. cat.vlimb, cat.vlimb.000001. GetFiles gives no ordering guarantee, but
+			// each volume holds whole files, so order only changes progress.
+			FileInfo[] lstFiles = (new DirectoryInfo(Path.GetDirectoryName(zipFilename))).GetFiles(Path.GetFileName(zipFilename) + "*");
 			double perc = 100.0 / lstFiles.Length;
 			
 			for( int i = 0; i<lstFiles.Length; i++){
@@ -220,9 +220,10 @@ namespace VeryLargeImageManager
 			}
 			Application.DoEvents();
 			
-			// Every existing volume of the archive (its base name, a dot, then the rest) is deleted
-			// first, so volumes left from an earlier, larger backup are not mixed into this one.
-			FileInfo[] lstFiles = (new DirectoryInfo(Path.GetDirectoryName(compressedFileName))).GetFiles(Path.GetFileNameWithoutExtension(compressedFileName) + ".*");
+			// Every existing volume of the archive (its file name, then anything after it) is
+			// deleted first, so volumes left from an earlier, larger backup are not mixed into this
+			// one.
+			FileInfo[] lstFiles = (new DirectoryInfo(Path.GetDirectoryName(compressedFileName))).GetFiles(Path.GetFileName(compressedFileName) + "*");
 			double perc = 0;
 			foreach( var currFile in lstFiles){
 				currFile.Delete();

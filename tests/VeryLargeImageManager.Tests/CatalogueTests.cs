@@ -134,6 +134,8 @@ namespace VeryLargeImageManager.Tests
                     using (Package zip = Package.Open(Path.Combine(folder, "keep.vlimb"), FileMode.Open))
                         Assert.All(zip.GetParts(), p => Assert.StartsWith("/keep.", p.Uri.ToString()));
 
+                    // A file of the user's whose name starts as the backup's does is not a volume.
+                    File.WriteAllText(Path.Combine(folder, "all.txt"), "mine");
                     Click(poster.fSelectFile, "backupCatalogueToolStripMenuItem");
                     Assert.Contains("Catalogue backup completed!", dialogs.Shown);
 
@@ -148,6 +150,7 @@ namespace VeryLargeImageManager.Tests
                     Assert.Contains("all.vlimb imported!", dialogs.Shown);
                     Assert.Equal(new[] { "keep", "other" }, new[] { poster.fSelectFile.lblFile0.Text, poster.fSelectFile.lblFile1.Text });
                     Assert.Equal(Directory.GetFiles(Ui.Images, "keep.*").Length, Directory.GetFiles(Ui.Images, "other.*").Length);
+                    Assert.Equal("mine", File.ReadAllText(Path.Combine(folder, "all.txt")));
                     poster.Dispose();
                 }
             });
