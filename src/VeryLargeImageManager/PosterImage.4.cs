@@ -201,6 +201,13 @@ namespace VeryLargeImageManager
                 if (!tif.ReadScanline(scanLine, i))
                 {
                     MessageBox.Show("Could not read image");
+                    for (int j = 0; j < fStream.Length; j++)
+                    {
+                        fStream[j].Close();
+                    }
+                    scaleBmp.UnlockBits(scaleData);
+                    scaleBmp.Dispose();
+                    zoomBmp.Dispose();
                     tif.Close();
                     return null;
                 }
@@ -444,7 +451,6 @@ namespace VeryLargeImageManager
                 {
                     SaveJpeg(Path.ChangeExtension(fName, ".bmp"), zoomBmp, reduction);
                 }
-                tif.Close();
                 Application.DoEvents();
             }
             // The thumbnail pixels are copied in before the unlock, so they end up in scaleBmp.

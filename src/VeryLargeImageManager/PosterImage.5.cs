@@ -51,6 +51,7 @@ namespace VeryLargeImageManager
             Graphics g = Graphics.FromImage(pic);
             g.InterpolationMode = InterpolationMode.NearestNeighbor;
             g.DrawImage(newpic, difX, difY);
+            newpic.Dispose();
 
             Bitmap curImage = null;
             // Each branch fetches up to two strips: a full-width horizontal strip and a vertical
@@ -66,6 +67,7 @@ namespace VeryLargeImageManager
                     // curX - difX.
                     curImage = getPosInTiff(curX - difX, curY + pic.Height, pic.Width, -difY, zoomLevel, false);
                     g.DrawImage(curImage, 0, pic.Height + difY);
+                    curImage.Dispose();
                 }
 
                 if (-difX > 0)
@@ -74,6 +76,7 @@ namespace VeryLargeImageManager
                     // difY tall, ending where the bottom strip begins.
                     curImage = getPosInTiff(curX + pic.Width, curY - difY, -difX, pic.Height + difY, zoomLevel, false);
                     g.DrawImage(curImage, pic.Width + difX, 0);
+                    curImage.Dispose();
                 }
             }
             else if (difX <= 0 && difY >= 0)  // spostamento in basso a sinistra
@@ -84,6 +87,7 @@ namespace VeryLargeImageManager
                     // - difY.
                     curImage = getPosInTiff(curX - difX, curY - difY, pic.Width, difY, zoomLevel, false);
                     g.DrawImage(curImage, 0, 0);
+                    curImage.Dispose();
                 }
 
                 if (-difX > 0)
@@ -92,6 +96,7 @@ namespace VeryLargeImageManager
                     // old curY, because the top strip already covers the rows above it.
                     curImage = getPosInTiff(curX + pic.Width, curY, -difX, pic.Height - difY, zoomLevel, false);
                     g.DrawImage(curImage, pic.Width + difX, difY);
+                    curImage.Dispose();
                 }
             }
             else if (difX >= 0 && difY <= 0)  // spostamento in alto a destra
@@ -100,6 +105,7 @@ namespace VeryLargeImageManager
                 {
                     curImage = getPosInTiff(curX - difX, curY + pic.Height, pic.Width, -difY, zoomLevel, false);
                     g.DrawImage(curImage, 0, pic.Height + difY);
+                    curImage.Dispose();
                 }
 
                 if (difX > 0)
@@ -108,6 +114,7 @@ namespace VeryLargeImageManager
                     // come from the strip fetched above.
                     curImage = getPosInTiff(curX - difX, curY - difY, difX, pic.Height + difY, zoomLevel, false);
                     g.DrawImage(curImage, 0, 0);
+                    curImage.Dispose();
                 }
             }
             else if (difX >= 0 && difY >= 0)  // spostamento in basso a destra
@@ -116,12 +123,14 @@ namespace VeryLargeImageManager
                 {
                     curImage = getPosInTiff(curX - difX, curY - difY, pic.Width, difY, zoomLevel, false);
                     g.DrawImage(curImage, 0, 0);
+                    curImage.Dispose();
                 }
 
                 if (difX > 0)
                 {
                     curImage = getPosInTiff(curX - difX, curY, difX, pic.Height - difY, zoomLevel, false);
                     g.DrawImage(curImage, 0, difY);
+                    curImage.Dispose();
                 }
             }
 

@@ -114,7 +114,10 @@ namespace VeryLargeImageManager
             HttpWebResponse resp = wr.GetResponse() as HttpWebResponse;
 
             StreamReader sr = new StreamReader(resp.GetResponseStream());
-            return sr.ReadToEnd();
+            string response = sr.ReadToEnd();
+            sr.Close();
+            resp.Close();
+            return response;
 
         }
 

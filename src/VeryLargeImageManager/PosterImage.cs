@@ -348,48 +348,54 @@ namespace VeryLargeImageManager{
                 // The .elab layout is line by line: width, height, zoom level, dim, toolbar, rsz,
                 // then the description and the TIFF tags. Reads must follow that order.
                 StreamReader sr = new StreamReader(info.FullName);
-                fileImportedData[i].width = int.Parse(sr.ReadLine());
-                fileImportedData[i].height = int.Parse(sr.ReadLine());
-                // This adds the sizes of every file of the image (its base name, a dot, then the
-                // rest), including the .elab itself. A .note file with content marks the entry as
-                // having notes.
-                FileInfo[] relativeFiles = dir.GetFiles(Path.GetFileNameWithoutExtension(info.Name) + ".*");
-                foreach (FileInfo fi in relativeFiles)
-                {
-                    fileImportedData[i].size += fi.Length;
-                    if (fi.Extension.Equals(".note") && fi.Length > 0)
-                        fileImportedData[i].hasNotes = true;
-                }
-                // Marks the entry that was just imported, so the catalogue can highlight it. An
-                // empty importedImage selects nothing.
-                if (!importedImage.Equals("") && importedImage.Equals(Path.GetFileNameWithoutExtension(info.FullName)))
-                    fileImportedData[i].selected = true;
-                // These four values are read only to move past their lines, so the tag reads land
-                // on the right lines.
-                int zoomlevel = int.Parse(sr.ReadLine());
-                int dim = int.Parse(sr.ReadLine());
-                string toolBar = sr.ReadLine();
-                int rsz = int.Parse(sr.ReadLine());
-                // ReadLine returns null at the end of the stream. Descriptors written with fewer
-                // lines therefore leave the remaining tags null rather than failing.
+                // The reader is closed even when a line does not parse, so the file is released.
                 try
                 {
-                    fileImportedData[i].desc = sr.ReadLine();
-                    fileImportedData[i].tiffArtist = sr.ReadLine();
-                    fileImportedData[i].tiffCopyright = sr.ReadLine();
-                    fileImportedData[i].tiffDatetime = sr.ReadLine();
-                    fileImportedData[i].tiffDocumentname = sr.ReadLine();
-                    fileImportedData[i].tiffHostcomputer = sr.ReadLine();
-                    fileImportedData[i].tiffInknames = sr.ReadLine();
-                    fileImportedData[i].tiffMake = sr.ReadLine();
-                    fileImportedData[i].tiffModel = sr.ReadLine();
-                    fileImportedData[i].tiffPagename = sr.ReadLine();
-                    fileImportedData[i].tiffSoftware = sr.ReadLine();
-                    fileImportedData[i].reduction = sr.ReadLine();
+                    fileImportedData[i].width = int.Parse(sr.ReadLine());
+                    fileImportedData[i].height = int.Parse(sr.ReadLine());
+                    // This adds the sizes of every file of the image (its base name, a dot, then the
+                    // rest), including the .elab itself. A .note file with content marks the entry as
+                    // having notes.
+                    FileInfo[] relativeFiles = dir.GetFiles(Path.GetFileNameWithoutExtension(info.Name) + ".*");
+                    foreach (FileInfo fi in relativeFiles)
+                    {
+                        fileImportedData[i].size += fi.Length;
+                        if (fi.Extension.Equals(".note") && fi.Length > 0)
+                            fileImportedData[i].hasNotes = true;
+                    }
+                    // Marks the entry that was just imported, so the catalogue can highlight it. An
+                    // empty importedImage selects nothing.
+                    if (!importedImage.Equals("") && importedImage.Equals(Path.GetFileNameWithoutExtension(info.FullName)))
+                        fileImportedData[i].selected = true;
+                    // These four values are read only to move past their lines, so the tag reads land
+                    // on the right lines.
+                    int zoomlevel = int.Parse(sr.ReadLine());
+                    int dim = int.Parse(sr.ReadLine());
+                    string toolBar = sr.ReadLine();
+                    int rsz = int.Parse(sr.ReadLine());
+                    // ReadLine returns null at the end of the stream. Descriptors written with fewer
+                    // lines therefore leave the remaining tags null rather than failing.
+                    try
+                    {
+                        fileImportedData[i].desc = sr.ReadLine();
+                        fileImportedData[i].tiffArtist = sr.ReadLine();
+                        fileImportedData[i].tiffCopyright = sr.ReadLine();
+                        fileImportedData[i].tiffDatetime = sr.ReadLine();
+                        fileImportedData[i].tiffDocumentname = sr.ReadLine();
+                        fileImportedData[i].tiffHostcomputer = sr.ReadLine();
+                        fileImportedData[i].tiffInknames = sr.ReadLine();
+                        fileImportedData[i].tiffMake = sr.ReadLine();
+                        fileImportedData[i].tiffModel = sr.ReadLine();
+                        fileImportedData[i].tiffPagename = sr.ReadLine();
+                        fileImportedData[i].tiffSoftware = sr.ReadLine();
+                        fileImportedData[i].reduction = sr.ReadLine();
+                    }
+                    catch (Exception) { }
                 }
-                catch (Exception) { }
-
-                sr.Close();
+                finally
+                {
+                    sr.Close();
+                }
             }
             #endregion
             #region Dispose Catalogue
@@ -463,6 +469,7 @@ namespace VeryLargeImageManager{
             //Resizes the image
             newGraph.DrawImage(bmp2, (tx - wNew) / 2, (ty - hNew) / 2); //Reproportioning to the center
             newGraph.Dispose();
+            bmp2.Dispose();
             bmp.Dispose();
             return newBmp;
         }

@@ -60,10 +60,12 @@ namespace VeryLargeImageManager
 
         public void setPos(int x, int y, int w, int h, int wt, int ht, int zoomLevel)
         {
-            // The old frame stays the BackgroundImage until it is replaced below, so nothing may
-            // paint in between.
+            // The old frame, or on the first call the clone from setPreview, stays the
+            // BackgroundImage until it is replaced below, so nothing may paint in between.
             if(tempb != null)
                 tempb.Dispose();
+            else
+                this.BackgroundImage.Dispose();
             
             tempb = (Bitmap)background.Clone();
             Graphics g = Graphics.FromImage(tempb);
@@ -106,7 +108,8 @@ namespace VeryLargeImageManager
                 //the minimum size is 4 pixel
                 if (delta < 2)
                     delta = 2;
-                e.Graphics.DrawRectangle(new Pen(new SolidBrush(obj.color), 1), new Rectangle(px - delta, py - delta, delta * 2, delta * 2));
+                using (Pen pen = new Pen(obj.color, 1))
+                    e.Graphics.DrawRectangle(pen, new Rectangle(px - delta, py - delta, delta * 2, delta * 2));
             }
             
         }
@@ -134,7 +137,8 @@ namespace VeryLargeImageManager
                     g.DrawImage(background, px - delta - 1, py - delta - 1, new Rectangle(px - delta - 1, py - delta - 1, delta * 2 + 2, delta * 2 + 2), GraphicsUnit.Pixel);
                 }
                 else {
-                    g.DrawRectangle(new Pen(new SolidBrush(obj.color), 1), new Rectangle(px - delta, py - delta, delta * 2, delta * 2));
+                    using (Pen pen = new Pen(obj.color, 1))
+                        g.DrawRectangle(pen, new Rectangle(px - delta, py - delta, delta * 2, delta * 2));
                     
                 }
                 // Redrawn because the patch from background can cover part of the frame. this.px
