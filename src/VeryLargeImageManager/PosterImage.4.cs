@@ -737,6 +737,8 @@ namespace VeryLargeImageManager
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, General.APP_TITLE, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             previewToolStripMenuItem1.Enabled = true;
             addNewNoteToolStripMenuItem.Enabled = true;

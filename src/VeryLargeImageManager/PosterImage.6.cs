@@ -450,15 +450,21 @@ namespace VeryLargeImageManager
         webBrowser1.Stop();
         checkNavigation = false;
         webBrowser1.Navigate(new Uri(@"http://www.vlim-home.example/vlim.htm", UriKind.Absolute));
-        // Busy-waits by pumping messages until the page finishes loading. If the page never
-        // completes, the loop never ends.
-        while (webBrowser1.ReadyState != WebBrowserReadyState.Complete)
+        // Busy-waits by pumping messages until the page finishes loading. A page that has not
+        // completed within 30 seconds, such as one offline, is given up and no banner is shown.
+        DateTime giveUp = DateTime.Now.AddSeconds(30);
+        while (webBrowser1.ReadyState != WebBrowserReadyState.Complete && DateTime.Now < giveUp)
         {
           Application.DoEvents();
         }
+        if (webBrowser1.ReadyState != WebBrowserReadyState.Complete)
+        {
+          bannerInExecution = false;
+          return;
+        }
         checkNavigation = false;
         webBrowser1.Refresh();
-        while (webBrowser1.ReadyState != WebBrowserReadyState.Complete)
+        while (webBrowser1.ReadyState != WebBrowserReadyState.Complete && DateTime.Now < giveUp)
         {
           Application.DoEvents();
         }

@@ -206,6 +206,9 @@ namespace VeryLargeImageManager
                                 shownewversion = true;
                                 break;
                             }
+                            // A lower part makes the published version older, whatever follows.
+                            if (int.Parse(versionnewestString[i]) < int.Parse(versionCurrentString[i]))
+                                break;
                         }
                         if (shownewversion)
                         {
