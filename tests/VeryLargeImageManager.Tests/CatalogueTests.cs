@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using System.IO.Packaging;
 using System.Linq;
@@ -151,6 +152,23 @@ namespace VeryLargeImageManager.Tests
                     Assert.Equal(new[] { "keep", "other" }, new[] { poster.fSelectFile.lblFile0.Text, poster.fSelectFile.lblFile1.Text });
                     Assert.Equal(Directory.GetFiles(Ui.Images, "keep.*").Length, Directory.GetFiles(Ui.Images, "other.*").Length);
                     Assert.Equal("mine", File.ReadAllText(Path.Combine(folder, "all.txt")));
+
+                    // A file that cannot be deleted, as one another program holds, is left with its
+                    // error and the reset goes on.
+                    string held = Directory.GetFiles(Ui.Images, "other.1.*")[0];
+                    Process.Start("chattr", "+i \"" + held + "\"").WaitForExit();
+                    try
+                    {
+                        int shown = dialogs.Shown.Count;
+                        Click(poster.fSelectFile, "resetCatalogueToolStripMenuItem");
+                        Assert.Equal(new[] { held }, Directory.GetFiles(Ui.Images));
+                        Assert.Equal(2, dialogs.Shown.Count - shown);
+                        Assert.Equal("Catalogue resetted!", dialogs.Shown.Last());
+                    }
+                    finally
+                    {
+                        Process.Start("chattr", "-i \"" + held + "\"").WaitForExit();
+                    }
                     poster.Dispose();
                 }
             });
