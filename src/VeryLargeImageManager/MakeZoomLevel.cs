@@ -55,9 +55,7 @@ namespace VeryLargeImageManager
                     if(poster.threadUpdate!=null)
                         if (poster.threadUpdate.IsAlive)
                         poster.threadUpdate.Join();
-                    foreach (Bitmap cached in poster.dicBmp.Values)
-                        cached.Dispose();
-                    poster.dicBmp.Clear();
+                    poster.clearDicBmp();
                     makeZoom(z);
                 }
 
@@ -119,9 +117,7 @@ namespace VeryLargeImageManager
                     source.Dispose();
                     // Clears the cache after each tile, which limits how much memory piles up
                     // during generation.
-                    foreach (Bitmap cached in poster.dicBmp.Values)
-                        cached.Dispose();
-                    poster.dicBmp.Clear();
+                    poster.clearDicBmp();
                     gx.Dispose();
                     btmp.Save(System.IO.Path.GetFullPath(System.IO.Path.ChangeExtension(General.getRootPath() + "images\\" +
                         System.IO.Path.GetFileNameWithoutExtension(filename), string.Format(".{0}.{1}.{2}.bmp", nextZ, gr.ToString("00000"), x2.ToString("00000")))));

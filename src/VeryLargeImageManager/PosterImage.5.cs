@@ -746,10 +746,7 @@ namespace VeryLargeImageManager
                     threadUpdate.Join();
 
             // cancello le immagini dalla memoria
-            foreach (Point p in dicBmp.Keys)
-                dicBmp[p].Dispose();
-
-            dicBmp.Clear();
+            clearDicBmp();
             // A fresh dictionary is made after clearing, so any other holder of the old instance
             // no longer shares it with this form.
             dicBmp = new Dictionary<Point, Bitmap>();
@@ -801,6 +798,16 @@ namespace VeryLargeImageManager
             toolStripTiffName.Text = "";
             toolStripStatus.Text = "";
             toolStripDim.Text = "";
+        }
+
+        /// <summary>
+        /// Disposes every cached tile, which releases its file, and empties the cache.
+        /// </summary>
+        public void clearDicBmp()
+        {
+            foreach (Point p in dicBmp.Keys)
+                dicBmp[p].Dispose();
+            dicBmp.Clear();
         }
 
         /// <summary>
@@ -1012,9 +1019,7 @@ namespace VeryLargeImageManager
                     threadUpdate.Join();
 
             // cancello dicBmp
-            foreach (Point p in dicBmp.Keys)
-                dicBmp[p].Dispose();
-            dicBmp.Clear();
+            clearDicBmp();
 
             zoomLevel = 1;
             zoomPerc = 100;
@@ -1081,9 +1086,7 @@ namespace VeryLargeImageManager
                     threadUpdate.Join();
 
             // cancello dicBmp
-            foreach (Point p in dicBmp.Keys)
-                dicBmp[p].Dispose();
-            dicBmp.Clear();
+            clearDicBmp();
 
             zoomLevel = 2;
             zoomPerc = 75;

@@ -35,11 +35,7 @@ namespace VeryLargeImageManager
       }
       // Cached bitmaps belong to the previous zoom level and must be dropped before zoomLevel
       // changes.
-      foreach (Point p in dicBmp.Keys)
-      {
-        dicBmp[p].Dispose();
-      }
-      dicBmp.Clear();
+      clearDicBmp();
       zoomLevel = 3;
       zoomPerc = 50;
       // Rescales the scroll offset from the old zoom to the new one, so the same image point stays
@@ -112,11 +108,7 @@ namespace VeryLargeImageManager
       {
         threadUpdate.Join();
       }
-      foreach (Point p in dicBmp.Keys)
-      {
-        dicBmp[p].Dispose();
-      }
-      dicBmp.Clear();
+      clearDicBmp();
       zoomLevel = 4;
       zoomPerc = 25;
       // Same offset rescaling as the 50% handler. Example: curX 1000 at 50% becomes 500 at 25%.
@@ -178,11 +170,7 @@ namespace VeryLargeImageManager
       {
         threadUpdate.Join();
       }
-      foreach (Point p in dicBmp.Keys)
-      {
-        dicBmp[p].Dispose();
-      }
-      dicBmp.Clear();
+      clearDicBmp();
       zoomLevel = 5;
       // The 12% level is applied exactly. For example, a 10000-pixel-wide TIFF gives a
       // zoomImgWidth of 1200.
