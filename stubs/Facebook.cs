@@ -1,7 +1,7 @@
 // Stands in for the Facebook C# SDK (namespace Facebook), which no package registry here serves.
-// Only the members that FacebookDialog.cs and PosterImage.6.cs call are written: the OAuth login
-// URL, the parsing of the redirect URL and plain HTTP calls to the Graph API. Facebook itself is a
-// remote sign-in service and server and is not rebuilt.
+// Only the members that FacebookDialog.cs and PosterImage.ZoomAndSending.cs call are written: the
+// OAuth login URL, the parsing of the redirect URL and plain HTTP calls to the Graph API. Facebook
+// itself is a remote sign-in service and server and is not rebuilt.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

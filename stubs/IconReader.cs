@@ -1,7 +1,8 @@
 // Stands in for Etier.IconHelper's IconReader, which no package registry serves. The original
 // asked shell32 for a file's icon; Mono has no shell32, so the icon comes from
 // Icon.ExtractAssociatedIcon (which both .NET Framework and Mono provide) and is scaled to the
-// size asked. Only GetFileIcon and IconSize, used by PosterImage.4.cs (loadNote), are written.
+// size asked. Only GetFileIcon and IconSize, used by PosterImage.TilingAndLoading.cs (loadNote), are
+// written.
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;

@@ -1,7 +1,7 @@
 // Stands in for MapiMailMessage, which handed a message to the system mail client through MAPI
 // (Windows only; no package registry serves it). ShowDialog instead writes the message, with its
 // files attached, as one MIME .eml file in the system temp folder, built by System.Net.Mail.
-// Only what PosterImage.6.cs uses is written.
+// Only what PosterImage.ZoomAndSending.cs uses is written.
 using System;
 using System.Collections.Generic;
 using System.IO;
