@@ -502,7 +502,7 @@ namespace VeryLargeImageManager
 		public Bitmap getPosInTiff(int x, int y, int w, int h, int zoom, bool noThread)
 		{
 			// Tile row index of the top edge, e.g. y = 700 with SECTION_DIM 256 gives row 2.
-			int sy = y / (int)General.SECTION_DIM; // Line porcion Rount
+			int sy = y / General.SECTION_DIM; // Line porcion Rount
 
 			Bitmap rInt = null;
 			
@@ -529,7 +529,7 @@ namespace VeryLargeImageManager
 				//Process the current row
 				int rx = x;
 				int objx = 0;
-				int sx = x / (int)General.SECTION_DIM; // Column porcion Rount
+				int sx = x / General.SECTION_DIM; // Column porcion Rount
 
 				while(objx < w)
 				{
@@ -623,8 +623,8 @@ namespace VeryLargeImageManager
 			// tiles needs 4.
 			int numXMin, numYMin; // Number of Images needed to fill the screen
 			{
-				numXMin = (int)(this.picImg.ClientSize.Width / General.SECTION_DIM) + (this.picImg.ClientSize.Width % General.SECTION_DIM > 0 ? 1 : 0);
-				numYMin = (int)(this.picImg.ClientSize.Height / General.SECTION_DIM) + (this.picImg.ClientSize.Height % General.SECTION_DIM > 0 ? 1 : 0);
+				numXMin = (this.picImg.ClientSize.Width / General.SECTION_DIM) + (this.picImg.ClientSize.Width % General.SECTION_DIM > 0 ? 1 : 0);
+				numYMin = (this.picImg.ClientSize.Height / General.SECTION_DIM) + (this.picImg.ClientSize.Height % General.SECTION_DIM > 0 ? 1 : 0);
 			}
 			
 			int iniX, finX, iniY, finY;
@@ -632,10 +632,10 @@ namespace VeryLargeImageManager
 				// Tiles farther than twice the screen size from (x, y) are evicted and disposed,
 				// while prefetching below reaches 2.5 times, so a band between the two is loaded
 				// but not yet evicted.
-				iniX = (int)(x - (numXMin * 2));
-				finX = (int)(x + (numXMin * 2));
-				iniY = (int)(y - (numYMin * 2));
-				finY = (int)(y + (numYMin * 2));
+				iniX = x - (numXMin * 2);
+				finX = x + (numXMin * 2);
+				iniY = y - (numYMin * 2);
+				finY = y + (numYMin * 2);
 			}
 			
 			

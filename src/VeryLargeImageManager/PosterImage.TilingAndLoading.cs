@@ -52,21 +52,21 @@ namespace VeryLargeImageManager
 
             // z0 is the source height scaled to a width of 100, and z1 is the width scaled to a
             // height of 100. With a 4000x2000 source, z0 = 50 and z1 = 200.
-            z0 = ((double)100 / (double)imgWidthSource) * (double)imgHeigthSource;
-            z1 = ((double)100 / (double)imgHeigthSource) * (double)imgWidthSource;
-            z2 = ((double)tx / (double)100) * z0;
-            z3 = ((double)ty / (double)100) * z1;
+            z0 = (100d / imgWidthSource) * imgHeigthSource;
+            z1 = (100d / imgHeigthSource) * imgWidthSource;
+            z2 = (tx / 100d) * z0;
+            z3 = (ty / 100d) * z1;
 
             // The requested tx by ty box is shrunk on one side so the thumbnail keeps the source
             // aspect ratio. For 4000x2000 with a 200x200 box: z2 = 100 is not above 200, z3 = 400
             // is above 200, so ty becomes 200/100*50 = 100, giving 200x100.
             if (z2 > ty)
             {
-                tx2 = (int)(((double)ty / (double)100) * z1);
+                tx2 = (int)((ty / 100d) * z1);
             }
             if (z3 > tx)
             {
-                ty2 = (int)(((double)tx / (double)100) * z0);
+                ty2 = (int)((tx / 100d) * z0);
             }
 
             tx = tx2;
@@ -164,8 +164,8 @@ namespace VeryLargeImageManager
             scaleBmpData = new byte[ty * scaleData.Stride];
 
             int dataCount = 0;
-            double jump = (double)imgHeigthSource / (double)ty;
-            double jump2 = (double)imgWidthSource / (double)tx;
+            double jump = (double)imgHeigthSource / ty;
+            double jump2 = (double)imgWidthSource / tx;
             // (ty - ty) and (tx - tx) are always 0, so the thumbnail is written starting at its
             // top-left corner.
             int iniY = (ty - ty) / 2;
@@ -393,7 +393,7 @@ namespace VeryLargeImageManager
                 }
                 // The status text only changes when the whole percentage changes, which avoids a
                 // repaint for every source row.
-                int perc = (int)((((double)100 / (double)imgHeigthSource) * (double)i));
+                int perc = (int)((100d / imgHeigthSource) * i);
                 if (perc != j2)
                 {
                     this.toolStripStatus.Text = "Importing " + perc + "%";
@@ -882,10 +882,10 @@ namespace VeryLargeImageManager
             // x and y are full-size image coordinates. They are scaled to the current zoom and
             // shifted so the point lands in the centre of the view. At 50% zoom, the point (2000,
             // 1000) in an 800x600 view gives curX 600 and curY 200.
-            x = (int)((x / (double)100) * zoomPerc);
-            y = (int)((y / (double)100) * zoomPerc);
-            curX = x - (int)(this.picImg.ClientSize.Width / 2);
-            curY = y - (int)(this.picImg.ClientSize.Height / 2);
+            x = (int)((x / 100d) * zoomPerc);
+            y = (int)((y / 100d) * zoomPerc);
+            curX = x - this.picImg.ClientSize.Width / 2;
+            curY = y - this.picImg.ClientSize.Height / 2;
             pic = getPosInTiff(curX, curY, this.picImg.ClientSize.Width, this.picImg.ClientSize.Height, zoomLevel, false);
             if (preview != null && !preview.IsDisposed)
             {

@@ -85,7 +85,7 @@ namespace VeryLargeImageManager
             requestStream.Write(before, 0, before.Length);
 
             // Write the file data
-            byte[] buffer = new byte[Math.Min(4096, (int)fileSize)];
+            byte[] buffer = new byte[Math.Min(BUFFER_SIZE, fileSize)];
 
             int b;
             int total = 0;

@@ -178,8 +178,8 @@ namespace VeryLargeImageManager
             int y = curY + yClickM;
 
             // visualizzo le coordinate
-            int x1 = (int)((double)x / zoomPerc * 100);
-            int y1 = (int)((double)y / zoomPerc * 100);
+            int x1 = (int)(x / zoomPerc * 100);
+            int y1 = (int)(y / zoomPerc * 100);
 
             toolStripPos.Text = "x:" + x1.ToString("000000") + "px y:" + y1.ToString("000000") + "px ";
 
@@ -502,10 +502,10 @@ namespace VeryLargeImageManager
             {
                 // The visible area is converted to TIFF pixels so it can be compared with the
                 // stored note coordinates.
-                int originalX = (int)((double)curX / zoomPerc * 100);
-                int originalY = (int)((double)curY / zoomPerc * 100);
-                int originalWidth = (int)((double)picImg.ClientSize.Width / zoomPerc * 100);
-                int originalHeight = (int)((double)picImg.ClientSize.Height / zoomPerc * 100);
+                int originalX = (int)(curX / zoomPerc * 100);
+                int originalY = (int)(curY / zoomPerc * 100);
+                int originalWidth = (int)(picImg.ClientSize.Width / zoomPerc * 100);
+                int originalHeight = (int)(picImg.ClientSize.Height / zoomPerc * 100);
 
                 paintedObj.Clear();
 
@@ -522,7 +522,7 @@ namespace VeryLargeImageManager
                     int objX = (int)((double)o.x / 100 * zoomPerc);
                     int objY = (int)((double)o.y / 100 * zoomPerc);
 
-                    using (Pen pen = new Pen(o.color, (float)1))
+                    using (Pen pen = new Pen(o.color, 1))
                         e.Graphics.DrawRectangle(pen, new Rectangle(objX - curX - dlt, objY - curY - dlt, dlt * 2, dlt * 2));
                     paintedObj.Add(o);
                 }
@@ -950,7 +950,7 @@ namespace VeryLargeImageManager
             FileInfo[] files = di.GetFiles();
             // With an empty folder this divides by zero into Infinity, but the loop then does not
             // run.
-            double perc = (double)100 / files.Length;
+            double perc = 100d / files.Length;
 
             for (int i = 0; i < files.Length; i++)
             {
@@ -1025,8 +1025,8 @@ namespace VeryLargeImageManager
             zoomPerc = 100;
 
             // Example: curX = 750 at 75% becomes 750 / 75 * 100 = 1000 at 100%.
-            curX = (int)((double)curX / oldZoomPerc * 100.0 / 100.0 * zoomPerc);
-            curY = (int)((double)curY / oldZoomPerc * 100.0 / 100.0 * zoomPerc);
+            curX = (int)(curX / oldZoomPerc * 100.0 / 100.0 * zoomPerc);
+            curY = (int)(curY / oldZoomPerc * 100.0 / 100.0 * zoomPerc);
 
             if (curX < 0) curX = 0;
             if (curY < 0) curY = 0;
@@ -1091,8 +1091,8 @@ namespace VeryLargeImageManager
             zoomLevel = 2;
             zoomPerc = 75;
 
-            curX = (int)((double)curX / oldZoomPerc * 100.0 / 100.0 * zoomPerc);
-            curY = (int)((double)curY / oldZoomPerc * 100.0 / 100.0 * zoomPerc);
+            curX = (int)(curX / oldZoomPerc * 100.0 / 100.0 * zoomPerc);
+            curY = (int)(curY / oldZoomPerc * 100.0 / 100.0 * zoomPerc);
 
             if (curX < 0) curX = 0;
             if (curY < 0) curY = 0;

@@ -306,9 +306,9 @@ namespace VeryLargeImageManager
       if (e.Button == MouseButtons.Left)
       {
         ReleaseCapture();
-        // Releasing mouse capture and sending a non-client left-button-down with hit-test value 2
-        // lets the user drag the window by its toolstrip, like a title bar.
-        SendMessage(this.Handle, WM_NCLBUTTONDOWN, 2, 0);
+        // Releasing mouse capture and sending a non-client left-button-down on the caption lets
+        // the user drag the window by its toolstrip, like a title bar.
+        SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
       }
     }
 

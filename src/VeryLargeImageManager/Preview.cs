@@ -80,7 +80,7 @@ namespace VeryLargeImageManager
             recVis = new Rectangle((int)(this.ClientSize.Width/100d* px), (int)(this.ClientSize.Height/100d * py), (int)(this.ClientSize.Width/100d * pw), (int)(this.ClientSize.Height/100d * ph));
             g.DrawRectangle(Pens.Yellow, recVis);
             g.Dispose();
-            this.BackgroundImage = (Bitmap)tempb;
+            this.BackgroundImage = tempb;
             this.Refresh();
             
         }
@@ -201,7 +201,7 @@ namespace VeryLargeImageManager
                 //bordo destro
                 else if(x + w > tiffW)
                 {
-                    x = (int)(tiffW - w);
+                    x = tiffW - w;
                     // When the image is narrower than the view, the left clamp wins.
                     if (x - w < 0)
                         x = w;
@@ -212,7 +212,7 @@ namespace VeryLargeImageManager
                 //bordo sotto
                 else if(y + h > tiffH)
                 {
-                    y = (int)(tiffH - h);
+                    y = tiffH - h;
                     if (y - h < 0)
                         y = h;
                 }
