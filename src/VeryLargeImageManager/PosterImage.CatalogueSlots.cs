@@ -78,8 +78,8 @@ namespace VeryLargeImageManager
                 // refresh, so a slot that held a file with notes on another page is cleared here.
                 fSelectFile.lblNote0.Visible = fileImportedData[pos].hasNotes;
 
-                // Marks the slot only if the file was selected. Since line 39 has already cleared
-                // all marks, an unselected file needs no call here.
+                // Marks the slot only if the file was selected. Since deselectAllPan has already
+                // cleared all marks, an unselected file needs no call here.
                 if(fileImportedData[pos].selected)
                     fSelectFile.SelectPan(0);
 
@@ -183,7 +183,7 @@ namespace VeryLargeImageManager
                 fSelectFile.lblY0.Visible = false;
                 fSelectFile.lblTSize0.Visible = false;
                 fSelectFile.lblSize0.Visible = false;
-                // The notes mark is hidden here too, because line 61 is skipped for empty slots.
+                // The notes mark is hidden here too, because the hasNotes line is skipped for empty slots.
                 fSelectFile.lblNote0.Visible = false;
                 fSelectFile.lblQuality0.Visible = false;
             } // end of if (pos < fileImported.Length)
@@ -307,7 +307,7 @@ namespace VeryLargeImageManager
                 fSelectFile.lblY1.Visible = false;
                 fSelectFile.lblTSize1.Visible = false;
                 fSelectFile.lblSize1.Visible = false;
-                // Hidden with slot 1, matching line 174.
+                // Hidden with slot 1, as it is shown with it.
                 fSelectFile.picBox0.Visible = false;
                 fSelectFile.lblNote1.Visible = false;
                 fSelectFile.lblQuality1.Visible = false;
@@ -429,7 +429,7 @@ namespace VeryLargeImageManager
                 fSelectFile.lblY2.Visible = false;
                 fSelectFile.lblTSize2.Visible = false;
                 fSelectFile.lblSize2.Visible = false;
-                // Hidden with slot 2, matching line 287.
+                // Hidden with slot 2, as it is shown with it.
                 fSelectFile.picBox1.Visible = false;
                 fSelectFile.lblNote2.Visible = false;
                 fSelectFile.lblQuality2.Visible = false;
@@ -548,7 +548,7 @@ namespace VeryLargeImageManager
                 fSelectFile.lblY3.Visible = false;
                 fSelectFile.lblTSize3.Visible = false;
                 fSelectFile.lblSize3.Visible = false;
-                // Hidden with slot 3, matching line 400.
+                // Hidden with slot 3, as it is shown with it.
                 fSelectFile.picBox2.Visible = false;
                 fSelectFile.lblNote3.Visible = false;
                 fSelectFile.lblQuality3.Visible = false;
@@ -667,7 +667,7 @@ namespace VeryLargeImageManager
                 fSelectFile.lblY4.Visible = false;
                 fSelectFile.lblTSize4.Visible = false;
                 fSelectFile.lblSize4.Visible = false;
-                // Hidden with slot 4, matching line 514.
+                // Hidden with slot 4, as it is shown with it.
                 fSelectFile.picBox3.Visible = false;
                 fSelectFile.lblNote4.Visible = false;
                 fSelectFile.lblQuality4.Visible = false;
