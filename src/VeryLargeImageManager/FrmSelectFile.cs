@@ -51,7 +51,7 @@ namespace VeryLargeImageManager
             {
                 string ext = Path.GetExtension(fileToImport).ToLowerInvariant();
                 if (ext == ".vlimb")
-                    poster.restoreCatalogue2(new List<string>(), fileToImport);
+                    poster.restoreCatalogue(new List<string>(), fileToImport);
                 else if (ext == ".tif" || ext == ".tiff")
                     poster.importTiff(0, fileToImport);
                 else
@@ -181,7 +181,7 @@ namespace VeryLargeImageManager
 
         private void importVLIMB_Click(object sender, EventArgs e)
         {
-            poster.restoreCatalogue2(new List<string>());
+            poster.restoreCatalogue(new List<string>());
         }
 
         private void resetCatalogue_Click(object sender, EventArgs e)

@@ -99,18 +99,18 @@ namespace VeryLargeImageManager
             else if (bitXPixel == 16)
                 btmp = new Bitmap(General.SECTION_DIM, General.SECTION_DIM, System.Drawing.Imaging.PixelFormat.Format16bppRgb555);
 
-            int gr = 0;
+            int tileX = 0;
             // Progress is scaled to 0-100 across the rHOrg range.
             double iter = 100d / rHOrg;
-            for (int y = 0; y < rHOrg; y += sizeBmp)
+            for (int x = 0; x < rHOrg; x += sizeBmp)
             {
-                int x2 = 0;
-                for (int x = 0; x < rVOrg; x += sizeBmp)
+                int tileY = 0;
+                for (int y = 0; y < rVOrg; y += sizeBmp)
                 {
                     Graphics gx = System.Drawing.Graphics.FromImage(btmp);
                     gx.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.NearestNeighbor;
                     gx.Clear(System.Drawing.Color.Black);
-                    Bitmap source = poster.getPosInTiff(y, x, sizeBmp, sizeBmp, nextZ - 1, true);
+                    Bitmap source = poster.getPosInTiff(x, y, sizeBmp, sizeBmp, nextZ - 1, true);
                     Bitmap resized = ResizeImage(source, General.SECTION_DIM, General.SECTION_DIM);
                     gx.DrawImage(resized, 0, 0);
                     resized.Dispose();
@@ -120,13 +120,13 @@ namespace VeryLargeImageManager
                     poster.clearDicBmp();
                     gx.Dispose();
                     btmp.Save(System.IO.Path.GetFullPath(System.IO.Path.ChangeExtension(General.getRootPath() + "images\\" +
-                        System.IO.Path.GetFileNameWithoutExtension(filename), string.Format(".{0}.{1}.{2}.bmp", nextZ, gr.ToString("00000"), x2.ToString("00000")))));
+                        System.IO.Path.GetFileNameWithoutExtension(filename), string.Format(".{0}.{1}.{2}.bmp", nextZ, tileX.ToString("00000"), tileY.ToString("00000")))));
                     // DoEvents keeps the form responsive and the status text updating, because
                     // this loop runs on the calling thread.
-                    x2++; System.Windows.Forms.Application.DoEvents();
+                    tileY++; System.Windows.Forms.Application.DoEvents();
                 }
-                gr++;
-                poster.toolStripStatus.Text = "Preparing zoom layers " + nextZ + "/5 " + (int)(iter * y) + "%";
+                tileX++;
+                poster.toolStripStatus.Text = "Preparing zoom layers " + nextZ + "/5 " + (int)(iter * x) + "%";
 
 
             }

@@ -33,15 +33,15 @@ namespace VeryLargeImageManager
 			this.closeAll();
 			// The quality comes from the clicked item's name: "Best" gives 100, "Medium" 66, "Low"
 			// 33; any other name leaves 0.
-			string vePres = ((ToolStripMenuItem)sender).Name.Replace("ToolStripMenuItem","");
+			string qualityName = ((ToolStripMenuItem)sender).Name.Replace("ToolStripMenuItem","");
 			int perc = 0;
-			if(vePres.Equals("Best")){
+			if(qualityName.Equals("Best")){
 				perc = 100;
 			}
-			if(vePres.Equals("Medium")){
+			if(qualityName.Equals("Medium")){
 				perc = 66;
 			}
-			if(vePres.Equals("Low")){
+			if(qualityName.Equals("Low")){
 				perc = 33;
 			}
 
@@ -139,7 +139,7 @@ namespace VeryLargeImageManager
 			}
 		}
 		
-		private void ExtractFileToZip(string zipFilename, List<string> lstImages  )
+		private void ExtractFilesFromZip(string zipFilename, List<string> lstImages  )
 		{
 			// All volumes of a split package are found by the package's file name plus anything
 			// after it, e.g. cat.vlimb, cat.vlimb.000001. GetFiles gives no ordering guarantee, but
@@ -175,10 +175,8 @@ namespace VeryLargeImageManager
 								long len = source.Length < BUFFER_SIZE ? source.Length : BUFFER_SIZE;
 								byte[] bytes = new byte[len];
 								int read = 0;
-								long total=0;
 								while ((read = source.Read(bytes, 0, bytes.Length)) != 0){
 									fileStream.Write(bytes, 0, read);
-									total += len;
 									Application.DoEvents();
 								}
 							}
@@ -197,11 +195,9 @@ namespace VeryLargeImageManager
 			long len = inputStream.Length < BUFFER_SIZE ? inputStream.Length : BUFFER_SIZE;
 			byte[] bytes = new byte[len];
 			int read = 0;
-			long total=0;
 			while ((read = inputStream.Read(bytes, 0, bytes.Length)) != 0)
 			{
 				outputStream.Write(bytes, 0, read);
-				total +=len;
 				Application.DoEvents();
 			}
 		}
@@ -234,7 +230,7 @@ namespace VeryLargeImageManager
 			}
 			
 			perc = 100.0 / filesToBackup.Length;
-			int cAux = 0;
+			int volume = 0;
 			
 			for( int i = 0; i <filesToBackup.Length; i++){
 				AddFileToZip( compressedFileName, filesToBackup[i].FullName);
@@ -245,8 +241,8 @@ namespace VeryLargeImageManager
 					// file.
 					if((new FileInfo(compressedFileName)).Length > 9000000)
 					{
-					  cAux ++;
-					  compressedFileName = finalCompressedFileName + "." + cAux.ToString("000000");
+					  volume ++;
+					  compressedFileName = finalCompressedFileName + "." + volume.ToString("000000");
 					}
 				}
 				
@@ -274,7 +270,7 @@ namespace VeryLargeImageManager
 			toolStripStatus.Text = "Importing VLIMB file... ";
 			Application.DoEvents();
 			
-			this.ExtractFileToZip( compressedFileName, lstImages  );
+			this.ExtractFilesFromZip( compressedFileName, lstImages  );
 
 			
 			
@@ -293,7 +289,7 @@ namespace VeryLargeImageManager
 			
 			DialogResult dres = fFlags.ShowDialog(this);
 			// Cancelling the flags dialog aborts the import through an exception, which the caller
-			// in threatFile rethrows.
+			// in treatFile rethrows.
 			if( dres != DialogResult.OK) throw new Exception("1");
 			
 			rawerror = false;
@@ -339,14 +335,14 @@ namespace VeryLargeImageManager
 			}
 			if(File.Exists(newFile))
 			{
-				bool boolo = false;
+				bool deleted = false;
 				// Retries until the delete succeeds, since the old TIFF may still be held open;
 				// this loop does not end while the file stays locked.
-				while(!boolo)
+				while(!deleted)
 				{
 					try{
 						File.Delete( newFile);
-						boolo = true;
+						deleted = true;
 					}catch(Exception){
 						Application.DoEvents();
 					}
@@ -379,7 +375,7 @@ namespace VeryLargeImageManager
 			Application.DoEvents();
 		}
 		
-		private void threatFile(int type, int reduction){
+		private void treatFile(int type, int reduction){
 
 			if(type == RAW)
 			{
@@ -400,13 +396,13 @@ namespace VeryLargeImageManager
 			FileInfo[] lstFiles = di.GetFiles(Path.GetFileNameWithoutExtension(this.toolStripTiffName.Text) + ".*");
 			
 			foreach( var currFile in lstFiles){
-				bool boolo = false;
+				bool deleted = false;
 				int tries = 0;
-				while(!boolo)
+				while(!deleted)
 				{
 					try{
 						currFile.Delete();
-						boolo = true;
+						deleted = true;
 					}catch(Exception){
 						if(++tries == 100) throw;
 						GC.Collect();
@@ -502,7 +498,7 @@ namespace VeryLargeImageManager
 		public Bitmap getPosInTiff(int x, int y, int w, int h, int zoom, bool noThread)
 		{
 			// Tile row index of the top edge, e.g. y = 700 with SECTION_DIM 256 gives row 2.
-			int sy = y / General.SECTION_DIM; // Line porcion Rount
+			int sy = y / General.SECTION_DIM;
 
 			Bitmap rInt = null;
 			
@@ -529,7 +525,7 @@ namespace VeryLargeImageManager
 				//Process the current row
 				int rx = x;
 				int objx = 0;
-				int sx = x / General.SECTION_DIM; // Column porcion Rount
+				int sx = x / General.SECTION_DIM; // tile column of the left edge
 
 				while(objx < w)
 				{
@@ -579,15 +575,15 @@ namespace VeryLargeImageManager
 		private Bitmap getImageFromDictionary(string filename, int zoom, int x, int y, bool noThread){
 			Bitmap w = null;
 			Point p = new Point(x,y);
-			bool boolo = false;
+			bool cached = false;
 			lock(this.dicBmp){
 				if(dicBmp.ContainsKey(p)) {
 					w = dicBmp[p];
-					boolo = true;
+					cached = true;
 				}
 			}
 			
-			if(!boolo){
+			if(!cached){
 				// Check in DIR
 				String fileX = Path.ChangeExtension(General.getRootPath() + "images\\" + Path.GetFileName(filename), (String.Format(".{0}.{1}.{2}.bmp", zoom, x.ToString("00000"), y.ToString("00000"))));
 				if(File.Exists(fileX)){

@@ -24,7 +24,7 @@ namespace VeryLargeImageManager
             int imgWidthSource = value[0].ToInt();
 
             value = tif.GetField(TiffTag.IMAGELENGTH);
-            int imgHeigthSource = value[0].ToInt();
+            int imgHeightSource = value[0].ToInt();
 
             value = tif.GetField(TiffTag.BITSPERSAMPLE);
             int bitXp = value[0].ToInt();
@@ -52,8 +52,8 @@ namespace VeryLargeImageManager
 
             // z0 is the source height scaled to a width of 100, and z1 is the width scaled to a
             // height of 100. With a 4000x2000 source, z0 = 50 and z1 = 200.
-            z0 = (100d / imgWidthSource) * imgHeigthSource;
-            z1 = (100d / imgHeigthSource) * imgWidthSource;
+            z0 = (100d / imgWidthSource) * imgHeightSource;
+            z1 = (100d / imgHeightSource) * imgWidthSource;
             z2 = (tx / 100d) * z0;
             z3 = (ty / 100d) * z1;
 
@@ -164,7 +164,7 @@ namespace VeryLargeImageManager
             scaleBmpData = new byte[ty * scaleData.Stride];
 
             int dataCount = 0;
-            double jump = (double)imgHeigthSource / ty;
+            double jump = (double)imgHeightSource / ty;
             double jump2 = (double)imgWidthSource / tx;
             // (ty - ty) and (tx - tx) are always 0, so the thumbnail is written starting at its
             // top-left corner.
@@ -196,7 +196,7 @@ namespace VeryLargeImageManager
             byte[] scanLine = new byte[tif.ScanlineSize()];
 
             int j2 = -1;
-            for (int i = 0; i < imgHeigthSource; i++)
+            for (int i = 0; i < imgHeightSource; i++)
             {
                 if (!tif.ReadScanline(scanLine, i))
                 {
@@ -274,7 +274,7 @@ namespace VeryLargeImageManager
                 {
                     // dataCount < ty keeps floating-point rounding from writing a row past the end
                     // of scaleBmpData.
-                    if (i < imgHeigthSource && dataCount < ty)
+                    if (i < imgHeightSource && dataCount < ty)
                     {
                         int line = (dataCount + iniY) * scaleData.Stride;
                         int x = 0;
@@ -330,7 +330,7 @@ namespace VeryLargeImageManager
                 //saving image to disk in splited parts
                 // After source row i the streams hold exactly the height rows that end at i. The
                 // last tile row, full or partial, is left to the loop after the rows.
-                if ((i + 1) % height == 0 && i + 1 < imgHeigthSource)
+                if ((i + 1) % height == 0 && i + 1 < imgHeightSource)
                 {
                     for (int j = 0; j < fStream.Length; j++)
                     {
@@ -393,7 +393,7 @@ namespace VeryLargeImageManager
                 }
                 // The status text only changes when the whole percentage changes, which avoids a
                 // repaint for every source row.
-                int perc = (int)((100d / imgHeigthSource) * i);
+                int perc = (int)((100d / imgHeightSource) * i);
                 if (perc != j2)
                 {
                     this.toolStripStatus.Text = "Importing " + perc + "%";
@@ -471,23 +471,23 @@ namespace VeryLargeImageManager
         {
             if (fileToImport == null)
             {
-                OpenFileDialog dlgSave = new OpenFileDialog();
-                dlgSave.CheckFileExists = true;
-                dlgSave.CheckPathExists = true;
-                dlgSave.Multiselect = false;
+                OpenFileDialog dlgOpen = new OpenFileDialog();
+                dlgOpen.CheckFileExists = true;
+                dlgOpen.CheckPathExists = true;
+                dlgOpen.Multiselect = false;
                 if (type == TIFF)
                 {
-                    dlgSave.Filter = "(TIFF file)|*.tif;*.tiff";
+                    dlgOpen.Filter = "(TIFF file)|*.tif;*.tiff";
                 }
                 else
                 {
-                    dlgSave.Filter = "(RAW file)|*.*;*.*";
+                    dlgOpen.Filter = "(RAW file)|*.*;*.*";
                 }
-                dlgSave.SupportMultiDottedExtensions = true;
+                dlgOpen.SupportMultiDottedExtensions = true;
 
-                if (dlgSave.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+                if (dlgOpen.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {
-                    importFileDaSelect(type, reduction, dlgSave.FileName);
+                    importFileDaSelect(type, reduction, dlgOpen.FileName);
                 }
             }
             else
@@ -530,7 +530,7 @@ namespace VeryLargeImageManager
             fSelectFile.Hide();
             try
             {
-                this.threatFile(type, reduction);
+                this.treatFile(type, reduction);
             }
             catch (Exception ex)
             {
@@ -623,16 +623,16 @@ namespace VeryLargeImageManager
         {
             if (fileToImport == null)
             {
-                OpenFileDialog dlgSave = new OpenFileDialog();
-                dlgSave.CheckFileExists = true;
-                dlgSave.CheckPathExists = true;
-                dlgSave.Multiselect = false;
-                dlgSave.Filter = "(VLIM backup file)|*.vlimb";
-                dlgSave.SupportMultiDottedExtensions = true;
+                OpenFileDialog dlgOpen = new OpenFileDialog();
+                dlgOpen.CheckFileExists = true;
+                dlgOpen.CheckPathExists = true;
+                dlgOpen.Multiselect = false;
+                dlgOpen.Filter = "(VLIM backup file)|*.vlimb";
+                dlgOpen.SupportMultiDottedExtensions = true;
 
-                if (dlgSave.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
+                if (dlgOpen.ShowDialog(this) == System.Windows.Forms.DialogResult.OK)
                 {
-                    importFile(dlgSave.FileName, lstImages);
+                    importFile(dlgOpen.FileName, lstImages);
                 }
             }
             else
@@ -753,36 +753,36 @@ namespace VeryLargeImageManager
             // .elab is a line-based file. The first six lines (width, height, bits, bytes per
             // pixel, name, length) are required and parsed. The tags that follow may be missing in
             // older or shorter files, and then they remain null.
-            StreamReader wtils = new StreamReader(filename + ".elab");
-            widthTiff = int.Parse(wtils.ReadLine());
+            StreamReader sr = new StreamReader(filename + ".elab");
+            widthTiff = int.Parse(sr.ReadLine());
             zoomImgWidth = widthTiff;
-            heightTiff = int.Parse(wtils.ReadLine());
+            heightTiff = int.Parse(sr.ReadLine());
             zoomImgHeight = heightTiff;
             zoomLevel = 1;
             zoomPerc = 100;
-            bitXPixel = int.Parse(wtils.ReadLine());
-            byteXPixel = int.Parse(wtils.ReadLine());
-            tiffname = wtils.ReadLine();
-            tiffLenght = int.Parse(wtils.ReadLine());
+            bitXPixel = int.Parse(sr.ReadLine());
+            byteXPixel = int.Parse(sr.ReadLine());
+            tiffname = sr.ReadLine();
+            tiffLength = int.Parse(sr.ReadLine());
             try
             {
-                tiffDesc = wtils.ReadLine();
-                tiffArtist = wtils.ReadLine();
-                tiffCopyright = wtils.ReadLine();
-                tiffDatetime = wtils.ReadLine();
-                tiffDocumentname = wtils.ReadLine();
-                tiffHostcomputer = wtils.ReadLine();
-                tiffInknames = wtils.ReadLine();
-                tiffMake = wtils.ReadLine();
-                tiffModel = wtils.ReadLine();
-                tiffPagename = wtils.ReadLine();
-                tiffSoftware = wtils.ReadLine();
-                tiffReduction = wtils.ReadLine();
+                tiffDesc = sr.ReadLine();
+                tiffArtist = sr.ReadLine();
+                tiffCopyright = sr.ReadLine();
+                tiffDatetime = sr.ReadLine();
+                tiffDocumentname = sr.ReadLine();
+                tiffHostcomputer = sr.ReadLine();
+                tiffInknames = sr.ReadLine();
+                tiffMake = sr.ReadLine();
+                tiffModel = sr.ReadLine();
+                tiffPagename = sr.ReadLine();
+                tiffSoftware = sr.ReadLine();
+                tiffReduction = sr.ReadLine();
             }
             catch (Exception ex)
             {
             }
-            wtils.Close();
+            sr.Close();
         }
 
         private void loadNote(String filename)

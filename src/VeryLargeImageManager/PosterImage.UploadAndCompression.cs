@@ -54,8 +54,7 @@ namespace VeryLargeImageManager
 
             // Build the trailing boundary string as a byte array
             // ensuring the boundary appears on a line by itself
-            string ot = sb.ToString();
-            byte[] before = System.Text.Encoding.UTF8.GetBytes(ot);
+            byte[] before = System.Text.Encoding.UTF8.GetBytes(sb.ToString());
             byte[] after = System.Text.Encoding.UTF8.GetBytes("\r\n--" + boundary + "--\r\n");
             // the file to send
 
@@ -353,17 +352,17 @@ namespace VeryLargeImageManager
                     // must come before the delete below.
                     b.Dispose();
 
-                    bool to = false;
+                    bool deleted = false;
                     int tries = 0;
                     // Retries the delete and the move. GC.Collect releases handles still held by
                     // unreferenced images. After 100 failed tries in all, a tile that another
                     // program keeps locked stays as it was.
-                    while (to == false)
+                    while (deleted == false)
                     {
                         try
                         {
                             fileInfo.Delete();
-                            to = true;
+                            deleted = true;
                         }
                         catch (Exception)
                         {
@@ -373,13 +372,13 @@ namespace VeryLargeImageManager
                         Application.DoEvents();
                     }
                     FileInfo nf = new FileInfo(savedName);
-                    bool to2 = false;
-                    while (to2 == false)
+                    bool moved = false;
+                    while (moved == false)
                     {
                         try
                         {
                             nf.MoveTo(fileInfo.FullName);
-                            to2 = true;
+                            moved = true;
                         }
                         catch (Exception)
                         {
@@ -488,17 +487,17 @@ namespace VeryLargeImageManager
 
         private void lowQualityToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            emaljpeg(33);
+            emailjpeg(33);
         }
 
         private void mediumQualityToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            emaljpeg(66);
+            emailjpeg(66);
         }
 
         private void highQualityToolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            emaljpeg(100);
+            emailjpeg(100);
         }
 
         private void facebookWallToolStripMenuItem_Click(object sender, EventArgs e)
@@ -533,17 +532,17 @@ namespace VeryLargeImageManager
 
         private void toolStripMenuItem8_Click(object sender, EventArgs e)
         {
-            emaljpeg(33);
+            emailjpeg(33);
         }
 
         private void toolStripMenuItem9_Click(object sender, EventArgs e)
         {
-            emaljpeg(66);
+            emailjpeg(66);
         }
 
         private void toolStripMenuItem13_Click(object sender, EventArgs e)
         {
-            emaljpeg(100);
+            emailjpeg(100);
         }
 
         private void toolStripMenuItem14_Click(object sender, EventArgs e)

@@ -450,7 +450,7 @@ namespace VeryLargeImageManager
                                             newMenuAttach[i].Name = "Open" + o.smallAttach.Images.Keys[i] + "ToolStripMenuItem";
                                             newMenuAttach[i].Image = o.smallAttach.Images[i];
                                             newMenuAttach[i].Text = "Open " + System.IO.Path.GetFileName(o.smallAttach.Images.Keys[i]);
-                                            newMenuAttach[i].Click += new EventHandler(PosterImage_Click);
+                                            newMenuAttach[i].Click += new EventHandler(attachment_Click);
                                         }
 
                                         attachmentsToolStripMenuItem.DropDownItems.Clear();
@@ -479,7 +479,7 @@ namespace VeryLargeImageManager
             }
         }
 
-        void PosterImage_Click(object sender, EventArgs e)
+        void attachment_Click(object sender, EventArgs e)
         {
             // The item Name is "Open" + full attachment path + "ToolStripMenuItem"; dropping 4
             // leading and 17 trailing characters (21 in all) leaves the path. Renaming the items
@@ -578,8 +578,8 @@ namespace VeryLargeImageManager
         /// </summary>
         private void modifyNoteToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FrmNote frmH = new FrmNote(noteX, noteY, toolStripTiffName.Text, selectedObj, true);
-            if (frmH.ShowDialog(this) == DialogResult.OK)
+            FrmNote frmNote = new FrmNote(noteX, noteY, toolStripTiffName.Text, selectedObj, true);
+            if (frmNote.ShowDialog(this) == DialogResult.OK)
             {
                 saveObjToPaint(selectedObj);
 
@@ -605,7 +605,7 @@ namespace VeryLargeImageManager
         public void saveObjToPaint(ObjToPaint modObj=null)
         {
             string pathObj = Path.ChangeExtension(General.getRootPath() + "images\\" + toolStripTiffName.Text, ".note");
-            StreamWriter t2 = new StreamWriter(pathObj, false);
+            StreamWriter sw = new StreamWriter(pathObj, false);
 
             // The writer is closed even when copying an attachment fails, so the notes written
             // before it are kept and the file is released.
@@ -697,7 +697,7 @@ namespace VeryLargeImageManager
                                     attach += "\r\n";   
                                 }                     
                 
-                    t2.WriteLine(
+                    sw.WriteLine(
                                  o.x + "\r\n" +
                                  o.y + "\r\n" +
                                  o.color.A + "\r\n" +  // Alpha
@@ -712,8 +712,8 @@ namespace VeryLargeImageManager
             }
             finally
             {
-                t2.Flush();
-                t2.Close();
+                sw.Flush();
+                sw.Close();
             }
 
             // se non ci sono piu' oggetti cancello il tasto
@@ -847,7 +847,7 @@ namespace VeryLargeImageManager
             enableApp();
             fSelectFile.show(this, null);            
         }
-        public void restoreCatalogue2(List<string> lstImages, string fileToImport = null)
+        public void restoreCatalogue(List<string> lstImages, string fileToImport = null)
         {
             disableApp();
             restoreCat(lstImages, fileToImport);
@@ -869,7 +869,7 @@ namespace VeryLargeImageManager
         {
             if (tiffInfo == null || tiffInfo.IsDisposed)
             {
-                tiffInfo = new TiffInfo(widthTiff, heightTiff, bitXPixel, byteXPixel, tiffname, tiffLenght, tiffDesc, tiffDatetime, tiffReduction);
+                tiffInfo = new TiffInfo(widthTiff, heightTiff, bitXPixel, byteXPixel, tiffname, tiffLength, tiffDesc, tiffDatetime, tiffReduction);
                 tiffInfo.Show(this);
             }
         }

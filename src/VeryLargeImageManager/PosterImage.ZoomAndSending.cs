@@ -539,7 +539,7 @@ namespace VeryLargeImageManager
   "Original height:\t\t\t" + heightTiff + " pixel\r\n" +
   "Original bits per pixel:\t\t" + bitXPixel + "\r\n" +
   "Original image name:\t\t" + tiffname + "\r\n" +
-  "Original image size:\t\t" + tiffLenght + " byte\r\n" +
+  "Original image size:\t\t" + tiffLength + " byte\r\n" +
   "Original creation date:\t\t" + tiffDatetime + "\r\n" +
   "Original description:\t\t" + tiffDesc +
   "\r\n\r\n" +
@@ -587,7 +587,7 @@ namespace VeryLargeImageManager
       return null;
     }
 
-    private void emaljpeg(int quality)
+    private void emailjpeg(int quality)
     {
       DirectoryInfo di = new DirectoryInfo(General.getRootPath());
       FileInfo[] rgFiles = di.GetFiles("ImgXMail*.*");
@@ -658,7 +658,7 @@ namespace VeryLargeImageManager
         "Original height:\t\t\t" + heightTiff + " pixel\r\n" +
         "Original bits per pixel:\t\t" + bitXPixel + "\r\n" +
         "Original image name:\t\t" + tiffname + "\r\n" +
-        "Original image size:\t\t" + tiffLenght + " byte\r\n" +
+        "Original image size:\t\t" + tiffLength + " byte\r\n" +
         "Original creation date:\t\t" + tiffDatetime + "\r\n" +
         "Original description:\t\t" + tiffDesc +
         "\r\n\r\n" +
@@ -678,7 +678,7 @@ namespace VeryLargeImageManager
     {
       if (tiffInfo == null || tiffInfo.IsDisposed)
       {
-        tiffInfo = new TiffInfo(widthTiff, heightTiff, bitXPixel, byteXPixel, tiffname, tiffLenght, tiffDesc, tiffDatetime, tiffReduction);
+        tiffInfo = new TiffInfo(widthTiff, heightTiff, bitXPixel, byteXPixel, tiffname, tiffLength, tiffDesc, tiffDatetime, tiffReduction);
         tiffInfo.Show(this);
       }
     }
@@ -732,7 +732,7 @@ namespace VeryLargeImageManager
         if (fbDialog.FacebookOAuthResult.IsSuccess)
         {
           fb = new Facebook.FacebookClient(fbDialog.FacebookOAuthResult.AccessToken);
-          m_sAcccessToken = fbDialog.FacebookOAuthResult.AccessToken;
+          m_sAccessToken = fbDialog.FacebookOAuthResult.AccessToken;
 
           bool bSuccessPost = false;
           // Retries until something sets bSuccessPost. A proxy error followed by a saved proxy
@@ -744,7 +744,7 @@ namespace VeryLargeImageManager
               //Get access token validation
               var acessTokenStatus = (Facebook.JsonObject)fb.Get("/me");
 
-              string s = UploadPhoto(null, message, filename, null, m_sAcccessToken, "EVERYONE", progress);
+              string s = UploadPhoto(null, message, filename, null, m_sAccessToken, "EVERYONE", progress);
               // A response that contains "id" anywhere, ignoring case, counts as a successful
               // post.
               if (s.ToLower().Contains("id"))

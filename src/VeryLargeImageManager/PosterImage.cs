@@ -24,7 +24,7 @@ namespace VeryLargeImageManager{
         public int heightTiff;
         private int bitXPixel;
         private int byteXPixel;
-        private int tiffLenght;
+        private int tiffLength;
         private Tiff tif;
         public Bitmap pic;
         public Preview preview;
@@ -189,7 +189,7 @@ namespace VeryLargeImageManager{
 
         #region FB
         private string m_sFaceBookApplicationID = string.Empty;
-        private string m_sAcccessToken = string.Empty;
+        private string m_sAccessToken = string.Empty;
         private string m_sLastPostedID = string.Empty;
         #endregion
 

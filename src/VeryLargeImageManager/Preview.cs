@@ -58,7 +58,7 @@ namespace VeryLargeImageManager
             this.ClientSize = new Size(this.background.Width, this.background.Height);
         }
 
-        public void setPos(int x, int y, int w, int h, int wt, int ht, int zoomLevel)
+        public void setPos(int x, int y, int w, int h, int wt, int ht, int zoomPerc)
         {
             // The old frame, or on the first call the clone from setPreview, stays the
             // BackgroundImage until it is replaced below, so nothing may paint in between.
@@ -71,12 +71,12 @@ namespace VeryLargeImageManager
             Graphics g = Graphics.FromImage(tempb);
             g.InterpolationMode = InterpolationMode.NearestNeighbor;
             // Converts the view offset to a percentage of the full image. With wt 10000, x 2000
-            // and zoomLevel 50 this gives 40, which is 80 pixels on a 200-pixel-wide client.
-            // zoomLevel, wt and ht must be nonzero.
-            px = (100d / wt)*x / zoomLevel*100;
-            py = (100d / ht)*y / zoomLevel*100;
-            pw = (100d / wt*w) / zoomLevel*100;
-            ph = (100d / ht*h)/  zoomLevel*100;
+            // and zoomPerc 50 this gives 40, which is 80 pixels on a 200-pixel-wide client.
+            // zoomPerc, wt and ht must be nonzero.
+            px = (100d / wt)*x / zoomPerc*100;
+            py = (100d / ht)*y / zoomPerc*100;
+            pw = (100d / wt*w) / zoomPerc*100;
+            ph = (100d / ht*h)/  zoomPerc*100;
             recVis = new Rectangle((int)(this.ClientSize.Width/100d* px), (int)(this.ClientSize.Height/100d * py), (int)(this.ClientSize.Width/100d * pw), (int)(this.ClientSize.Height/100d * ph));
             g.DrawRectangle(Pens.Yellow, recVis);
             g.Dispose();

@@ -7,7 +7,7 @@ namespace VeryLargeImageManager
     /// </summary>
     public partial class TiffInfo : Form
     {
-        public TiffInfo(int width, int height, int bitXPixel, int byteXPixel, string tiffname, int tiffLenght, string desc, string datetime, string reduction)
+        public TiffInfo(int width, int height, int bitXPixel, int byteXPixel, string tiffname, int tiffLength, string desc, string datetime, string reduction)
         {
             InitializeComponent();
             // The stored reduction reads as in the catalogue: none is Full, then 100, 66, 33.
@@ -18,7 +18,7 @@ namespace VeryLargeImageManager
                 { "Height", height.ToString("#,##0") + " pixel" },
                 { "Bits per pixel", bitXPixel.ToString() },
                 { "Bytes per pixel", byteXPixel.ToString() },
-                { "File size", tiffLenght.ToString("#,##0") + " byte" },
+                { "File size", tiffLength.ToString("#,##0") + " byte" },
                 { "Date", datetime },
                 { "Import quality", quality },
                 { "Description", desc } };
