@@ -79,7 +79,7 @@ namespace FacebookWinForm
             // Grows the form by the content overflow because the browser's scrollbars are
             // disabled. A scroll width of 950 in an 884-wide window adds 66, and a negative
             // overflow shrinks the form.
-            this.ClientSize = new Size(this.ClientSize.Width + this.HasHorizontalScrollbar, this.ClientSize.Height + this.HasVerticalScrollbar);
+            this.ClientSize = new Size(this.ClientSize.Width + this.HorizontalOverflow, this.ClientSize.Height + this.VerticalOverflow);
             
         }
         
@@ -112,32 +112,28 @@ namespace FacebookWinForm
                     break;
             }
             
-            this.ClientSize = new Size(this.ClientSize.Width + this.HasHorizontalScrollbar, this.ClientSize.Height + this.HasVerticalScrollbar);
+            this.ClientSize = new Size(this.ClientSize.Width + this.HorizontalOverflow, this.ClientSize.Height + this.VerticalOverflow);
         }
 
         /// <summary>
-        /// Returns the overflow in pixels, not a flag. It is negative when the page is narrower
-        /// than the window.
+        /// The overflow in pixels. It is negative when the page is narrower than the window.
         /// </summary>
-        public int HasHorizontalScrollbar
+        public int HorizontalOverflow
         {
             get
             {
                 int iWBBodyScrollRectWidth = this.wbFaceBook.Document.Body.ScrollRectangle.Width;
                 int iWBDocumentWidth = this.wbFaceBook.Document.Window.Size.Width;
-                int wid = iWBBodyScrollRectWidth - iWBDocumentWidth;
-                return (wid);
+                return iWBBodyScrollRectWidth - iWBDocumentWidth;
             }
         }
-        public int HasVerticalScrollbar
+        public int VerticalOverflow
         {
             get
             {
                 int iWBBodyScrollRectHeight = this.wbFaceBook.Document.Body.ScrollRectangle.Height;
                 int iWBDocumentHeight = this.wbFaceBook.Document.Window.Size.Height;
-                int hei = iWBBodyScrollRectHeight - iWBDocumentHeight;
-                return hei;
-                
+                return iWBBodyScrollRectHeight - iWBDocumentHeight;
             }
         }
         

@@ -247,13 +247,13 @@ namespace VeryLargeImageManager
                 }
                 foreach (HtmlElement item in e.ToElement.GetElementsByTagName("span"))
                 {
-                    item.MouseOver += new HtmlElementEventHandler(e_MouseOver);
+                    item.MouseOver += new HtmlElementEventHandler(span_MouseOver);
                 }
                 e.ToElement.SetAttribute("processed", "true");
             }
         }
 
-        void e_MouseOver(object sender, HtmlElementEventArgs e)
+        void span_MouseOver(object sender, HtmlElementEventArgs e)
         {
             // do nothing
         }

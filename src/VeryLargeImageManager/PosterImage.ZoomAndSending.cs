@@ -497,8 +497,7 @@ namespace VeryLargeImageManager
         {
         }
       }
-      int posX = curX, posY = curY;
-      Bitmap bmp = getPosInTiff(posX, posY, picImg.ClientSize.Width, picImg.ClientSize.Height, zoomLevel, false);
+      Bitmap bmp = getPosInTiff(curX, curY, picImg.ClientSize.Width, picImg.ClientSize.Height, zoomLevel, false);
       // Uses the tick count in the file name so each export gets a unique name within the root
       // path.
       String nomeImg = General.getRootPath() + "ImgXMail" + DateTime.Now.Ticks + ".png";
@@ -601,8 +600,7 @@ namespace VeryLargeImageManager
         {
         }
       }
-      int posX = curX, posY = curY;
-      Bitmap bmp = getPosInTiff(posX, posY, picImg.ClientSize.Width, picImg.ClientSize.Height, zoomLevel, false);
+      Bitmap bmp = getPosInTiff(curX, curY, picImg.ClientSize.Width, picImg.ClientSize.Height, zoomLevel, false);
       String nomeImg = General.getRootPath() + "ImgXMail" + DateTime.Now.Ticks + ".jpg";
       SaveJpeg(nomeImg, bmp, quality);
       string sposCurs = "";
@@ -801,9 +799,9 @@ namespace VeryLargeImageManager
     public string Encode(string str)
     {
       // Create a regex that matches any character not in the allowed character range.
-      String badChars = String.Format("0-9a-zA-Z{0}",
+      String allowedChars = String.Format("0-9a-zA-Z{0}",
                                       Regex.Escape("-_.!~*'()"));
-      Regex escapeRE = new Regex(String.Format("[^{0}]", badChars));
+      Regex escapeRE = new Regex(String.Format("[^{0}]", allowedChars));
 
       // Create a MatchEvaluator delegate, which is a method that is called with a
       // Match instance as argument, and returns the encoded result.
@@ -851,7 +849,6 @@ namespace VeryLargeImageManager
     public Facebook.JsonObject UploadPhoto(string AlbumId, string accessToken, string FullImagePath)
     {
       Facebook.FacebookClient f = new Facebook.FacebookClient(accessToken);
-      var img = FullImagePath;
 
       Facebook.FacebookMediaObject b = new Facebook.FacebookMediaObject
       {
@@ -859,7 +856,7 @@ namespace VeryLargeImageManager
         ContentType = "image/jpeg"
       };
 
-      var data = System.IO.File.ReadAllBytes(img);
+      var data = System.IO.File.ReadAllBytes(FullImagePath);
       b.SetValue(data);
 
       IDictionary<string, object> r = new Dictionary<string, object>();
