@@ -65,11 +65,11 @@ namespace VeryLargeImageManager
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.exitToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripDropDownButton2 = new System.Windows.Forms.ToolStripDropDownButton();
-            this.toolStripMenuItem12 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem11 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripMenuItem();
+            this.zoom12ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zoom25ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zoom50ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zoom75ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.zoom100ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripDropDownButton3 = new System.Windows.Forms.ToolStripDropDownButton();
             this.aboutToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.donateToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -565,52 +565,52 @@ namespace VeryLargeImageManager
             // 
             this.toolStripDropDownButton2.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.toolStripDropDownButton2.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem12,
-            this.toolStripMenuItem11,
-            this.toolStripMenuItem10,
-            this.toolStripMenuItem4,
-            this.toolStripMenuItem3});
+            this.zoom12ToolStripMenuItem,
+            this.zoom25ToolStripMenuItem,
+            this.zoom50ToolStripMenuItem,
+            this.zoom75ToolStripMenuItem,
+            this.zoom100ToolStripMenuItem});
             this.toolStripDropDownButton2.Enabled = false;
             this.toolStripDropDownButton2.Name = "toolStripDropDownButton2";
             this.toolStripDropDownButton2.Size = new System.Drawing.Size(47, 22);
             this.toolStripDropDownButton2.Text = "Zoom";
             // 
-            // toolStripMenuItem12
+            // zoom12ToolStripMenuItem
             // 
-            this.toolStripMenuItem12.Name = "toolStripMenuItem12";
-            this.toolStripMenuItem12.Size = new System.Drawing.Size(102, 22);
-            this.toolStripMenuItem12.Text = "12%";
-            this.toolStripMenuItem12.Click += new System.EventHandler(this.toolStripMenuItem12_Click);
+            this.zoom12ToolStripMenuItem.Name = "zoom12ToolStripMenuItem";
+            this.zoom12ToolStripMenuItem.Size = new System.Drawing.Size(102, 22);
+            this.zoom12ToolStripMenuItem.Text = "12%";
+            this.zoom12ToolStripMenuItem.Click += new System.EventHandler(this.zoom12ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem11
+            // zoom25ToolStripMenuItem
             // 
-            this.toolStripMenuItem11.Name = "toolStripMenuItem11";
-            this.toolStripMenuItem11.Size = new System.Drawing.Size(102, 22);
-            this.toolStripMenuItem11.Text = "25%";
-            this.toolStripMenuItem11.Click += new System.EventHandler(this.toolStripMenuItem11_Click);
+            this.zoom25ToolStripMenuItem.Name = "zoom25ToolStripMenuItem";
+            this.zoom25ToolStripMenuItem.Size = new System.Drawing.Size(102, 22);
+            this.zoom25ToolStripMenuItem.Text = "25%";
+            this.zoom25ToolStripMenuItem.Click += new System.EventHandler(this.zoom25ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem10
+            // zoom50ToolStripMenuItem
             // 
-            this.toolStripMenuItem10.Name = "toolStripMenuItem10";
-            this.toolStripMenuItem10.Size = new System.Drawing.Size(102, 22);
-            this.toolStripMenuItem10.Text = "50%";
-            this.toolStripMenuItem10.Click += new System.EventHandler(this.toolStripMenuItem10_Click);
+            this.zoom50ToolStripMenuItem.Name = "zoom50ToolStripMenuItem";
+            this.zoom50ToolStripMenuItem.Size = new System.Drawing.Size(102, 22);
+            this.zoom50ToolStripMenuItem.Text = "50%";
+            this.zoom50ToolStripMenuItem.Click += new System.EventHandler(this.zoom50ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem4
+            // zoom75ToolStripMenuItem
             // 
-            this.toolStripMenuItem4.Name = "toolStripMenuItem4";
-            this.toolStripMenuItem4.Size = new System.Drawing.Size(102, 22);
-            this.toolStripMenuItem4.Text = "75%";
-            this.toolStripMenuItem4.Click += new System.EventHandler(this.toolStripMenuItem4_Click);
+            this.zoom75ToolStripMenuItem.Name = "zoom75ToolStripMenuItem";
+            this.zoom75ToolStripMenuItem.Size = new System.Drawing.Size(102, 22);
+            this.zoom75ToolStripMenuItem.Text = "75%";
+            this.zoom75ToolStripMenuItem.Click += new System.EventHandler(this.zoom75ToolStripMenuItem_Click);
             // 
-            // toolStripMenuItem3
+            // zoom100ToolStripMenuItem
             // 
-            this.toolStripMenuItem3.Checked = true;
-            this.toolStripMenuItem3.CheckState = System.Windows.Forms.CheckState.Checked;
-            this.toolStripMenuItem3.Name = "toolStripMenuItem3";
-            this.toolStripMenuItem3.Size = new System.Drawing.Size(102, 22);
-            this.toolStripMenuItem3.Text = "100%";
-            this.toolStripMenuItem3.Click += new System.EventHandler(this.toolStripMenuItem3_Click_1);
+            this.zoom100ToolStripMenuItem.Checked = true;
+            this.zoom100ToolStripMenuItem.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.zoom100ToolStripMenuItem.Name = "zoom100ToolStripMenuItem";
+            this.zoom100ToolStripMenuItem.Size = new System.Drawing.Size(102, 22);
+            this.zoom100ToolStripMenuItem.Text = "100%";
+            this.zoom100ToolStripMenuItem.Click += new System.EventHandler(this.zoom100ToolStripMenuItem_Click);
             // 
             // toolStripDropDownButton3
             // 

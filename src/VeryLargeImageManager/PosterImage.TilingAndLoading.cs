@@ -708,11 +708,11 @@ namespace VeryLargeImageManager
 
             this.toolStripStatus.Text = "";
             this.toolStripDropDownButton2.Enabled = true;
-            this.toolStripMenuItem3.Checked = true;
-            this.toolStripMenuItem4.Checked = false;
-            this.toolStripMenuItem10.Checked = false;
-            this.toolStripMenuItem11.Checked = false;
-            this.toolStripMenuItem12.Checked = false;
+            this.zoom100ToolStripMenuItem.Checked = true;
+            this.zoom75ToolStripMenuItem.Checked = false;
+            this.zoom50ToolStripMenuItem.Checked = false;
+            this.zoom25ToolStripMenuItem.Checked = false;
+            this.zoom12ToolStripMenuItem.Checked = false;
 
             this.loadNote(filename);
 

@@ -1004,15 +1004,15 @@ namespace VeryLargeImageManager
         /// Sets zoom to 100% (level 1). The cached tiles are cleared because they belong to the old
         /// zoom, and the origin is rescaled so the same image point stays at the top left.
         /// </summary>
-        private void toolStripMenuItem3_Click_1(object sender, EventArgs e)
+        private void zoom100ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             double oldZoomPerc = zoomPerc;
 
-            toolStripMenuItem3.Checked = true;
-            toolStripMenuItem4.Checked = false;
-            toolStripMenuItem10.Checked = false;
-            toolStripMenuItem11.Checked = false;
-            toolStripMenuItem12.Checked = false;
+            zoom100ToolStripMenuItem.Checked = true;
+            zoom75ToolStripMenuItem.Checked = false;
+            zoom50ToolStripMenuItem.Checked = false;
+            zoom25ToolStripMenuItem.Checked = false;
+            zoom12ToolStripMenuItem.Checked = false;
 
             if (threadUpdate != null)
                 if (threadUpdate.IsAlive)
@@ -1071,15 +1071,15 @@ namespace VeryLargeImageManager
         /// <summary>
         /// Same steps as the 100% handler, using level 2 and 75%.
         /// </summary>
-        private void toolStripMenuItem4_Click(object sender, EventArgs e)
+        private void zoom75ToolStripMenuItem_Click(object sender, EventArgs e)
         {
             double oldZoomPerc = zoomPerc;
 
-            toolStripMenuItem3.Checked = false;
-            toolStripMenuItem4.Checked = true;
-            toolStripMenuItem10.Checked = false;
-            toolStripMenuItem11.Checked = false;
-            toolStripMenuItem12.Checked = false;
+            zoom100ToolStripMenuItem.Checked = false;
+            zoom75ToolStripMenuItem.Checked = true;
+            zoom50ToolStripMenuItem.Checked = false;
+            zoom25ToolStripMenuItem.Checked = false;
+            zoom12ToolStripMenuItem.Checked = false;
             
             if (threadUpdate != null)
                 if (threadUpdate.IsAlive)

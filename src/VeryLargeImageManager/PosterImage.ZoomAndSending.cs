@@ -18,14 +18,14 @@ namespace VeryLargeImageManager
   {
     #region Zoom
 
-    private void toolStripMenuItem10_Click(object sender, EventArgs e)
+    private void zoom50ToolStripMenuItem_Click(object sender, EventArgs e)
     {
       double oldPerc = zoomPerc;
-      this.toolStripMenuItem3.Checked = false;
-      this.toolStripMenuItem4.Checked = false;
-      this.toolStripMenuItem10.Checked = true;
-      this.toolStripMenuItem11.Checked = false;
-      this.toolStripMenuItem12.Checked = false;
+      this.zoom100ToolStripMenuItem.Checked = false;
+      this.zoom75ToolStripMenuItem.Checked = false;
+      this.zoom50ToolStripMenuItem.Checked = true;
+      this.zoom25ToolStripMenuItem.Checked = false;
+      this.zoom12ToolStripMenuItem.Checked = false;
       // Waits up to three seconds for the background update thread before clearing the tile cache.
       // This keeps it from filling dicBmp with tiles of the old zoom level after the clear. Later
       // work can still write old tiles if the thread outlives the timeout.
@@ -94,14 +94,14 @@ namespace VeryLargeImageManager
       }
     }
 
-    private void toolStripMenuItem11_Click(object sender, EventArgs e)
+    private void zoom25ToolStripMenuItem_Click(object sender, EventArgs e)
     {
       double oldPerc = zoomPerc;
-      this.toolStripMenuItem3.Checked = false;
-      this.toolStripMenuItem4.Checked = false;
-      this.toolStripMenuItem10.Checked = false;
-      this.toolStripMenuItem11.Checked = true;
-      this.toolStripMenuItem12.Checked = false;
+      this.zoom100ToolStripMenuItem.Checked = false;
+      this.zoom75ToolStripMenuItem.Checked = false;
+      this.zoom50ToolStripMenuItem.Checked = false;
+      this.zoom25ToolStripMenuItem.Checked = true;
+      this.zoom12ToolStripMenuItem.Checked = false;
       // Unlike the 50% handler, this waits with no timeout, so the UI blocks until the update
       // thread ends.
       if (threadUpdate != null && threadUpdate.IsAlive)
@@ -157,14 +157,14 @@ namespace VeryLargeImageManager
       }
     }
 
-    private void toolStripMenuItem12_Click(object sender, EventArgs e)
+    private void zoom12ToolStripMenuItem_Click(object sender, EventArgs e)
     {
       double oldPerc = zoomPerc;
-      this.toolStripMenuItem3.Checked = false;
-      this.toolStripMenuItem4.Checked = false;
-      this.toolStripMenuItem10.Checked = false;
-      this.toolStripMenuItem11.Checked = false;
-      this.toolStripMenuItem12.Checked = true;
+      this.zoom100ToolStripMenuItem.Checked = false;
+      this.zoom75ToolStripMenuItem.Checked = false;
+      this.zoom50ToolStripMenuItem.Checked = false;
+      this.zoom25ToolStripMenuItem.Checked = false;
+      this.zoom12ToolStripMenuItem.Checked = true;
       // Waits with no timeout for the update thread, so the UI blocks until it finishes.
       if (threadUpdate != null && threadUpdate.IsAlive)
       {

@@ -87,11 +87,11 @@ namespace VeryLargeImageManager{
         private ToolStripMenuItem viewNotesToolStripMenuItem1;
         private ToolStripMenuItem resetToolStripMenuItem1;
         private ToolStripDropDownButton toolStripDropDownButton2;
-        private ToolStripMenuItem toolStripMenuItem3;
-        private ToolStripMenuItem toolStripMenuItem4;
-        private ToolStripMenuItem toolStripMenuItem10;
-        private ToolStripMenuItem toolStripMenuItem11;
-        private ToolStripMenuItem toolStripMenuItem12;
+        private ToolStripMenuItem zoom100ToolStripMenuItem;
+        private ToolStripMenuItem zoom75ToolStripMenuItem;
+        private ToolStripMenuItem zoom50ToolStripMenuItem;
+        private ToolStripMenuItem zoom25ToolStripMenuItem;
+        private ToolStripMenuItem zoom12ToolStripMenuItem;
         private ToolStripDropDownButton toolStripDropDownButton3;
         private ToolStripMenuItem aboutToolStripMenuItem1;
         private ToolStripButton toolStripButton1;
