@@ -116,13 +116,13 @@ namespace VeryLargeImageManager
                     tsmi.Enabled = true;
                     tsmi.Name = "MediumToolStripMenuItem";
                     tsmi.Text = "Medium Quality with Jpeg compression";
-                    tsmi.Click += new System.EventHandler(this.tsmi0_Click); ;
+                    tsmi.Click += new System.EventHandler(this.tsmi0_Click);
                     fSelectFile.compressToToolStripMenuItem0.DropDownItems.Add(tsmi);
                     tsmi = new System.Windows.Forms.ToolStripMenuItem();
                     tsmi.Enabled = true;
                     tsmi.Name = "LowToolStripMenuItem";
                     tsmi.Text = "Low Quality with Jpeg compression";
-                    tsmi.Click += new System.EventHandler(this.tsmi0_Click); ;
+                    tsmi.Click += new System.EventHandler(this.tsmi0_Click);
                     fSelectFile.compressToToolStripMenuItem0.DropDownItems.Add(tsmi);
                 }
                 else if (fileImportedData[pos].reduction.Equals("100"))
@@ -133,7 +133,6 @@ namespace VeryLargeImageManager
 
                     System.Windows.Forms.ToolStripMenuItem tsmi;
                     tsmi = new System.Windows.Forms.ToolStripMenuItem();
-                    tsmi = new System.Windows.Forms.ToolStripMenuItem();
                     tsmi.Enabled = true;
                     tsmi.Name = "MediumToolStripMenuItem";
                     tsmi.Text = "Medium Quality with Jpeg compression";
@@ -143,7 +142,7 @@ namespace VeryLargeImageManager
                     tsmi.Enabled = true;
                     tsmi.Name = "LowToolStripMenuItem";
                     tsmi.Text = "Low Quality with Jpeg compression";
-                    tsmi.Click += new System.EventHandler(this.tsmi0_Click); ;
+                    tsmi.Click += new System.EventHandler(this.tsmi0_Click);
                     fSelectFile.compressToToolStripMenuItem0.DropDownItems.Add(tsmi);
 
                 }
@@ -152,7 +151,6 @@ namespace VeryLargeImageManager
                     fSelectFile.compressToToolStripMenuItem0.Enabled = true;
 
                     System.Windows.Forms.ToolStripMenuItem tsmi;
-                    tsmi = new System.Windows.Forms.ToolStripMenuItem();
                     tsmi = new System.Windows.Forms.ToolStripMenuItem();
                     tsmi.Enabled = true;
                     tsmi.Name = "LowToolStripMenuItem";
@@ -260,7 +258,6 @@ namespace VeryLargeImageManager
 
                     System.Windows.Forms.ToolStripMenuItem tsmi;
                     tsmi = new System.Windows.Forms.ToolStripMenuItem();
-                    tsmi = new System.Windows.Forms.ToolStripMenuItem();
                     tsmi.Enabled = true;
                     tsmi.Name = "MediumToolStripMenuItem";
                     tsmi.Text = "Medium Quality with Jpeg compression";
@@ -279,7 +276,6 @@ namespace VeryLargeImageManager
                     fSelectFile.compressToToolStripMenuItem1.Enabled = true;
 
                     System.Windows.Forms.ToolStripMenuItem tsmi;
-                    tsmi = new System.Windows.Forms.ToolStripMenuItem();
                     tsmi = new System.Windows.Forms.ToolStripMenuItem();
                     tsmi.Enabled = true;
                     tsmi.Name = "LowToolStripMenuItem";
@@ -382,7 +378,6 @@ namespace VeryLargeImageManager
 
                     System.Windows.Forms.ToolStripMenuItem tsmi;
                     tsmi = new System.Windows.Forms.ToolStripMenuItem();
-                    tsmi = new System.Windows.Forms.ToolStripMenuItem();
                     tsmi.Enabled = true;
                     tsmi.Name = "MediumToolStripMenuItem";
                     tsmi.Text = "Medium Quality with Jpeg compression";
@@ -401,7 +396,6 @@ namespace VeryLargeImageManager
                     fSelectFile.compressToToolStripMenuItem2.Enabled = true;
 
                     System.Windows.Forms.ToolStripMenuItem tsmi;
-                    tsmi = new System.Windows.Forms.ToolStripMenuItem();
                     tsmi = new System.Windows.Forms.ToolStripMenuItem();
                     tsmi.Enabled = true;
                     tsmi.Name = "LowToolStripMenuItem";
@@ -501,7 +495,6 @@ namespace VeryLargeImageManager
 
                     System.Windows.Forms.ToolStripMenuItem tsmi;
                     tsmi = new System.Windows.Forms.ToolStripMenuItem();
-                    tsmi = new System.Windows.Forms.ToolStripMenuItem();
                     tsmi.Enabled = true;
                     tsmi.Name = "MediumToolStripMenuItem";
                     tsmi.Text = "Medium Quality with Jpeg compression";
@@ -520,7 +513,6 @@ namespace VeryLargeImageManager
                     fSelectFile.compressToToolStripMenuItem3.Enabled = true;
 
                     System.Windows.Forms.ToolStripMenuItem tsmi;
-                    tsmi = new System.Windows.Forms.ToolStripMenuItem();
                     tsmi = new System.Windows.Forms.ToolStripMenuItem();
                     tsmi.Enabled = true;
                     tsmi.Name = "LowToolStripMenuItem";
@@ -605,13 +597,13 @@ namespace VeryLargeImageManager
                     tsmi.Enabled = true;
                     tsmi.Name = "MediumToolStripMenuItem";
                     tsmi.Text = "Medium Quality with Jpeg compression";
-                    tsmi.Click += new System.EventHandler(this.tsmi4_Click); ;
+                    tsmi.Click += new System.EventHandler(this.tsmi4_Click);
                     fSelectFile.compressToToolStripMenuItem4.DropDownItems.Add(tsmi);
                     tsmi = new System.Windows.Forms.ToolStripMenuItem();
                     tsmi.Enabled = true;
                     tsmi.Name = "LowToolStripMenuItem";
                     tsmi.Text = "Low Quality with Jpeg compression";
-                    tsmi.Click += new System.EventHandler(this.tsmi4_Click); ;
+                    tsmi.Click += new System.EventHandler(this.tsmi4_Click);
                     fSelectFile.compressToToolStripMenuItem4.DropDownItems.Add(tsmi);
                 }
                 else if (fileImportedData[pos].reduction.Equals("100"))
@@ -620,7 +612,6 @@ namespace VeryLargeImageManager
                     fSelectFile.compressToToolStripMenuItem4.Enabled = true;
 
                     System.Windows.Forms.ToolStripMenuItem tsmi;
-                    tsmi = new System.Windows.Forms.ToolStripMenuItem();
                     tsmi = new System.Windows.Forms.ToolStripMenuItem();
                     tsmi.Enabled = true;
                     tsmi.Name = "MediumToolStripMenuItem";
@@ -640,7 +631,6 @@ namespace VeryLargeImageManager
                     fSelectFile.compressToToolStripMenuItem4.Enabled = true;
 
                     System.Windows.Forms.ToolStripMenuItem tsmi;
-                    tsmi = new System.Windows.Forms.ToolStripMenuItem();
                     tsmi = new System.Windows.Forms.ToolStripMenuItem();
                     tsmi.Enabled = true;
                     tsmi.Name = "LowToolStripMenuItem";
