@@ -64,7 +64,7 @@ namespace VeryLargeImageManager
             this.proxySettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.exitToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripDropDownButton2 = new System.Windows.Forms.ToolStripDropDownButton();
+            this.zoomToolStripDropDownButton = new System.Windows.Forms.ToolStripDropDownButton();
             this.zoom12ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zoom25ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.zoom50ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -367,7 +367,7 @@ namespace VeryLargeImageManager
             this.toolStrip1.GripStyle = System.Windows.Forms.ToolStripGripStyle.Hidden;
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripDropDownButton1,
-            this.toolStripDropDownButton2,
+            this.zoomToolStripDropDownButton,
             this.toolStripDropDownButton3,
             this.toolStripDropDownButton4,
             this.toolStripRSSFeeds,
@@ -561,19 +561,19 @@ namespace VeryLargeImageManager
             this.exitToolStripMenuItem1.Text = "Exit";
             this.exitToolStripMenuItem1.Click += new System.EventHandler(this.exitToolStripMenuItem1_Click);
             // 
-            // toolStripDropDownButton2
+            // zoomToolStripDropDownButton
             // 
-            this.toolStripDropDownButton2.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
-            this.toolStripDropDownButton2.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.zoomToolStripDropDownButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.zoomToolStripDropDownButton.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.zoom12ToolStripMenuItem,
             this.zoom25ToolStripMenuItem,
             this.zoom50ToolStripMenuItem,
             this.zoom75ToolStripMenuItem,
             this.zoom100ToolStripMenuItem});
-            this.toolStripDropDownButton2.Enabled = false;
-            this.toolStripDropDownButton2.Name = "toolStripDropDownButton2";
-            this.toolStripDropDownButton2.Size = new System.Drawing.Size(47, 22);
-            this.toolStripDropDownButton2.Text = "Zoom";
+            this.zoomToolStripDropDownButton.Enabled = false;
+            this.zoomToolStripDropDownButton.Name = "zoomToolStripDropDownButton";
+            this.zoomToolStripDropDownButton.Size = new System.Drawing.Size(47, 22);
+            this.zoomToolStripDropDownButton.Text = "Zoom";
             // 
             // zoom12ToolStripMenuItem
             // 

@@ -707,7 +707,7 @@ namespace VeryLargeImageManager
             }
 
             this.toolStripStatus.Text = "";
-            this.toolStripDropDownButton2.Enabled = true;
+            this.zoomToolStripDropDownButton.Enabled = true;
             this.zoom100ToolStripMenuItem.Checked = true;
             this.zoom75ToolStripMenuItem.Checked = false;
             this.zoom50ToolStripMenuItem.Checked = false;

@@ -130,14 +130,14 @@ namespace VeryLargeImageManager
                 // the checked one and wheel down the one before it. Nothing happens at either end
                 // or when no item is checked. Every item must be a ToolStripMenuItem, or the cast
                 // throws.
-                for (int i = 0; i < toolStripDropDownButton2.DropDownItems.Count; i++)
+                for (int i = 0; i < zoomToolStripDropDownButton.DropDownItems.Count; i++)
                 {
-                    ToolStripMenuItem item = (ToolStripMenuItem)toolStripDropDownButton2.DropDownItems[i];
+                    ToolStripMenuItem item = (ToolStripMenuItem)zoomToolStripDropDownButton.DropDownItems[i];
                     if (item.Checked)
                     {
-                        if (i + 1 < toolStripDropDownButton2.DropDownItems.Count)
+                        if (i + 1 < zoomToolStripDropDownButton.DropDownItems.Count)
                         {
-                            toolStripDropDownButton2.DropDownItems[i + 1].PerformClick();
+                            zoomToolStripDropDownButton.DropDownItems[i + 1].PerformClick();
                         }
                         break;
                     }
@@ -145,14 +145,14 @@ namespace VeryLargeImageManager
             }
             else
             {
-                for (int i = 0; i < toolStripDropDownButton2.DropDownItems.Count; i++)
+                for (int i = 0; i < zoomToolStripDropDownButton.DropDownItems.Count; i++)
                 {
-                    ToolStripMenuItem item = (ToolStripMenuItem)toolStripDropDownButton2.DropDownItems[i];
+                    ToolStripMenuItem item = (ToolStripMenuItem)zoomToolStripDropDownButton.DropDownItems[i];
                     if (item.Checked)
                     {
                         if (i - 1 >= 0)
                         {
-                            toolStripDropDownButton2.DropDownItems[i - 1].PerformClick();
+                            zoomToolStripDropDownButton.DropDownItems[i - 1].PerformClick();
                         }
                         break;
                     }

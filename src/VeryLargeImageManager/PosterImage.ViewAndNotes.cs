@@ -781,7 +781,7 @@ namespace VeryLargeImageManager
             addNewNoteToolStripMenuItem.Enabled = false;
             tiffInfoToolStripMenuItem1.Enabled = false;
             tiffCatalogueToolStripMenuItem.Enabled = false;
-            toolStripDropDownButton2.Enabled = false;
+            zoomToolStripDropDownButton.Enabled = false;
             sendToToolStripMenuItem.Enabled = false;
                     
 

@@ -86,7 +86,7 @@ namespace VeryLargeImageManager{
         private ToolStripMenuItem previewToolStripMenuItem1;
         private ToolStripMenuItem viewNotesToolStripMenuItem1;
         private ToolStripMenuItem resetToolStripMenuItem1;
-        private ToolStripDropDownButton toolStripDropDownButton2;
+        private ToolStripDropDownButton zoomToolStripDropDownButton;
         private ToolStripMenuItem zoom100ToolStripMenuItem;
         private ToolStripMenuItem zoom75ToolStripMenuItem;
         private ToolStripMenuItem zoom50ToolStripMenuItem;
