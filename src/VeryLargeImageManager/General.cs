@@ -26,7 +26,7 @@ namespace VeryLargeImageManager
         public const string END_NOTE = "••••EndNote••••";
         /// <summary>Default half side of a note square, in full-image pixels.</summary>
         public const int DELTAPOINT = 20;
-        public static readonly Color HIGHLITED_AREA_COLOR = Color.Red;
+        public static readonly Color HIGHLIGHTED_AREA_COLOR = Color.Red;
         public static string FacebookAppID = "";
 
         /// <summary>Width of the note pop-up txtToolTipRich in PosterImage.Designer.cs.</summary>

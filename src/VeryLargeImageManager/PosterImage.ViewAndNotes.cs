@@ -357,7 +357,7 @@ namespace VeryLargeImageManager
             newObj.x = noteX;
             newObj.y = noteY;
             newObj.delta = General.DELTAPOINT;
-            newObj.color = General.HIGHLITED_AREA_COLOR;
+            newObj.color = General.HIGHLIGHTED_AREA_COLOR;
 
             objsToPaint.Add(newObj);
 
