@@ -47,7 +47,7 @@ namespace VeryLargeImageManager
 
 
 			
-			this.reductImage(fSelectFile.lblFile0.Text, perc);
+			this.reduceImage(fSelectFile.lblFile0.Text, perc);
 
 			this.makeMenu("");
 			this.enableApp();

@@ -293,7 +293,7 @@ namespace VeryLargeImageManager
             }
         }
 
-        public void reductImage(string imageName, int reduction)
+        public void reduceImage(string imageName, int reduction)
         {
             // clean temp folder
             DirectoryInfo dt = new DirectoryInfo(General.getRootPath() + "temp\\");
